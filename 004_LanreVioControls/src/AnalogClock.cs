@@ -77,5 +77,7 @@ namespace LanreVio.Controls
             hourHandRotate.Angle += hour2minute_multiplier * DateTime.Now.Minute;
             _hourHand.RenderTransform = hourHandRotate;
         }
+
+        DispatcherTimer _timer;
     }
 }

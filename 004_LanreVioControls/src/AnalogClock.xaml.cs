@@ -11,6 +11,196 @@ namespace LanreVio.Controls
     /// </summary>
     public partial class AnalogClock : UserControl
     {
+        internal System.Windows.Controls.Grid LayoutRoot;
+        
+        internal System.Windows.Controls.Grid ClockFaceGrid;
+        
+        internal System.Windows.Controls.Grid MarkersBigGrid;
+        
+        internal System.Windows.Controls.Canvas MarkersBigCanvas;
+        
+        internal System.Windows.Shapes.Rectangle _00;
+        
+        internal System.Windows.Shapes.Rectangle _05;
+        
+        internal System.Windows.Shapes.Rectangle _10;
+        
+        internal System.Windows.Shapes.Rectangle _15;
+        
+        internal System.Windows.Shapes.Rectangle _20;
+        
+        internal System.Windows.Shapes.Rectangle _25;
+        
+        internal System.Windows.Shapes.Rectangle _30;
+        
+        internal System.Windows.Shapes.Rectangle _35;
+        
+        internal System.Windows.Shapes.Rectangle _40;
+        
+        internal System.Windows.Shapes.Rectangle _45;
+        
+        internal System.Windows.Shapes.Rectangle _50;
+        
+        internal System.Windows.Shapes.Rectangle _55;
+        
+        internal System.Windows.Controls.Grid MarkersSmallGrid;
+        
+        internal System.Windows.Controls.Canvas MarkersSmallCanvas;
+        
+        internal System.Windows.Shapes.Rectangle _1;
+        
+        internal System.Windows.Shapes.Rectangle _2;
+        
+        internal System.Windows.Shapes.Rectangle _3;
+        
+        internal System.Windows.Shapes.Rectangle _4;
+        
+        internal System.Windows.Shapes.Rectangle _6;
+        
+        internal System.Windows.Shapes.Rectangle _7;
+        
+        internal System.Windows.Shapes.Rectangle _8;
+        
+        internal System.Windows.Shapes.Rectangle _9;
+        
+        internal System.Windows.Shapes.Rectangle _11;
+        
+        internal System.Windows.Shapes.Rectangle _12;
+        
+        internal System.Windows.Shapes.Rectangle _13;
+        
+        internal System.Windows.Shapes.Rectangle _14;
+        
+        internal System.Windows.Shapes.Rectangle _16;
+        
+        internal System.Windows.Shapes.Rectangle _17;
+        
+        internal System.Windows.Shapes.Rectangle _18;
+        
+        internal System.Windows.Shapes.Rectangle _19;
+        
+        internal System.Windows.Shapes.Rectangle _21;
+        
+        internal System.Windows.Shapes.Rectangle _22;
+        
+        internal System.Windows.Shapes.Rectangle _23;
+        
+        internal System.Windows.Shapes.Rectangle _24;
+        
+        internal System.Windows.Shapes.Rectangle _26;
+        
+        internal System.Windows.Shapes.Rectangle _27;
+        
+        internal System.Windows.Shapes.Rectangle _28;
+        
+        internal System.Windows.Shapes.Rectangle _29;
+        
+        internal System.Windows.Shapes.Rectangle _31;
+        
+        internal System.Windows.Shapes.Rectangle _32;
+        
+        internal System.Windows.Shapes.Rectangle _33;
+        
+        internal System.Windows.Shapes.Rectangle _34;
+        
+        internal System.Windows.Shapes.Rectangle _36;
+        
+        internal System.Windows.Shapes.Rectangle _37;
+        
+        internal System.Windows.Shapes.Rectangle _38;
+        
+        internal System.Windows.Shapes.Rectangle _39;
+        
+        internal System.Windows.Shapes.Rectangle _41;
+        
+        internal System.Windows.Shapes.Rectangle _42;
+        
+        internal System.Windows.Shapes.Rectangle _43;
+        
+        internal System.Windows.Shapes.Rectangle _44;
+        
+        internal System.Windows.Shapes.Rectangle _46;
+        
+        internal System.Windows.Shapes.Rectangle _47;
+        
+        internal System.Windows.Shapes.Rectangle _48;
+        
+        internal System.Windows.Shapes.Rectangle _49;
+        
+        internal System.Windows.Shapes.Rectangle _51;
+        
+        internal System.Windows.Shapes.Rectangle _52;
+        
+        internal System.Windows.Shapes.Rectangle _53;
+        
+        internal System.Windows.Shapes.Rectangle _54;
+        
+        internal System.Windows.Shapes.Rectangle _56;
+        
+        internal System.Windows.Shapes.Rectangle _57;
+        
+        internal System.Windows.Shapes.Rectangle _58;
+        
+        internal System.Windows.Shapes.Rectangle _59;
+        
+        internal System.Windows.Controls.Grid DigitsGrid;
+        
+        internal System.Windows.Controls.Canvas DigitsCanvas;
+        
+        internal System.Windows.Controls.TextBlock tb12;
+        
+        internal System.Windows.Controls.TextBlock tb1;
+        
+        internal System.Windows.Controls.TextBlock tb2;
+        
+        internal System.Windows.Controls.TextBlock tb3;
+        
+        internal System.Windows.Controls.TextBlock tb4;
+        
+        internal System.Windows.Controls.TextBlock tb5;
+        
+        internal System.Windows.Controls.TextBlock tb6;
+        
+        internal System.Windows.Controls.TextBlock tb7;
+        
+        internal System.Windows.Controls.TextBlock tb8;
+        
+        internal System.Windows.Controls.TextBlock tb9;
+        
+        internal System.Windows.Controls.TextBlock tb10;
+        
+        internal System.Windows.Controls.TextBlock tb11;
+        
+        internal System.Windows.Controls.Grid DigitalDisplayGrid;
+        
+        internal System.Windows.Controls.Canvas DigitalDisplayCanvas;
+        
+        internal System.Windows.Controls.Grid ClockHandsGrid;
+        
+        internal System.Windows.Controls.Canvas ClockHandsCanvas;
+        
+        internal System.Windows.Controls.Canvas SecondsHandCanvas;
+        
+        internal System.Windows.Shapes.Polygon _secondHand;
+        
+        internal System.Windows.Media.RotateTransform secondHandAngle;
+        
+        internal System.Windows.Controls.Canvas MinutesHandCanvas;
+        
+        internal System.Windows.Shapes.Polygon _minuteHand;
+        
+        internal System.Windows.Media.RotateTransform minuteHandAngle;
+        
+        internal System.Windows.Controls.Canvas HoursHandCanvas;
+        
+        internal System.Windows.Shapes.Polygon _hourHand;
+        
+        internal System.Windows.Media.RotateTransform hourHandAngle;
+        
+        internal System.Windows.Controls.Canvas CenterCircle;
+        
+        private bool _contentLoaded;
+        
         /// <summary>
         /// The _contentLoaded flag makes repeat calls do nothing. Each cast throws if the named
         /// XAML element has a different type.

@@ -395,7 +395,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetEvent"/>.</param>
             /// <returns>The results of the corresponding GetEvent operation.</returns>
-            QueryResult<AdminApp.Web.Services.Event> EndGetEvent(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Event> EndGetEvent(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetSpeaker operation.
             /// </summary>
@@ -410,7 +410,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetSpeaker"/>.</param>
             /// <returns>The results of the corresponding GetSpeaker operation.</returns>
-            QueryResult<AdminApp.Web.Services.Speaker> EndGetSpeaker(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Speaker> EndGetSpeaker(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetSession operation.
             /// </summary>
@@ -425,7 +425,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetSession"/>.</param>
             /// <returns>The results of the corresponding GetSession operation.</returns>
-            QueryResult<AdminApp.Web.Services.Session> EndGetSession(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Session> EndGetSession(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetAllDatesByRoom operation.
             /// </summary>
@@ -440,7 +440,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetAllDatesByRoom"/>.</param>
             /// <returns>The results of the corresponding GetAllDatesByRoom operation.</returns>
-            QueryResult<AdminApp.Web.Services.AllDatesByRoom> EndGetAllDatesByRoom(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.AllDatesByRoom> EndGetAllDatesByRoom(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetRoomByEvent operation.
             /// </summary>
@@ -456,7 +456,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetRoomByEvent"/>.</param>
             /// <returns>The results of the corresponding GetRoomByEvent operation.</returns>
-            QueryResult<AdminApp.Web.Services.Room> EndGetRoomByEvent(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Room> EndGetRoomByEvent(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetDateByRoomId operation.
             /// </summary>
@@ -472,7 +472,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetDateByRoomId"/>.</param>
             /// <returns>The results of the corresponding GetDateByRoomId operation.</returns>
-            QueryResult<AdminApp.Web.Services.AllDatesByRoom> EndGetDateByRoomId(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.AllDatesByRoom> EndGetDateByRoomId(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetSlotByEvent operation.
             /// </summary>
@@ -488,7 +488,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetSlotByEvent"/>.</param>
             /// <returns>The results of the corresponding GetSlotByEvent operation.</returns>
-            QueryResult<AdminApp.Web.Services.Slot> EndGetSlotByEvent(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Slot> EndGetSlotByEvent(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetSlotsByRoom operation.
             /// </summary>
@@ -504,7 +504,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetSlotsByRoom"/>.</param>
             /// <returns>The results of the corresponding GetSlotsByRoom operation.</returns>
-            QueryResult<AdminApp.Web.Services.Slot> EndGetSlotsByRoom(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Slot> EndGetSlotsByRoom(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetSlotsByRoomAndDate operation.
             /// </summary>
@@ -521,7 +521,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetSlotsByRoomAndDate"/>.</param>
             /// <returns>The results of the corresponding GetSlotsByRoomAndDate operation.</returns>
-            QueryResult<AdminApp.Web.Services.Slot> EndGetSlotsByRoomAndDate(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Slot> EndGetSlotsByRoomAndDate(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetAllSlotsByRoom operation.
             /// </summary>
@@ -537,7 +537,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetAllSlotsByRoom"/>.</param>
             /// <returns>The results of the corresponding GetAllSlotsByRoom operation.</returns>
-            QueryResult<AdminApp.Web.Services.AllSlots> EndGetAllSlotsByRoom(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.AllSlots> EndGetAllSlotsByRoom(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetAllSlots operation.
             /// </summary>
@@ -552,7 +552,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetAllSlots"/>.</param>
             /// <returns>The results of the corresponding GetAllSlots operation.</returns>
-            QueryResult<AdminApp.Web.Services.AllSlots> EndGetAllSlots(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.AllSlots> EndGetAllSlots(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetRoom operation.
             /// </summary>
@@ -567,7 +567,7 @@ namespace AdminApp.Web.Services
             /// </summary>
             /// <param name="result">The <see cref="IAsyncResult"/> that was returned as a result of invoking <see cref="BeginGetRoom"/>.</param>
             /// <returns>The results of the corresponding GetRoom operation.</returns>
-            QueryResult<AdminApp.Web.Services.Room> EndGetRoom(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Room> EndGetRoom(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetSlot operation.
             /// </summary>
@@ -581,7 +581,7 @@ namespace AdminApp.Web.Services
             /// This completes BeginGetSlot and returns the Slot results that the base context
             /// merges into the Slots set.
             /// </summary>
-            QueryResult<AdminApp.Web.Services.Slot> EndGetSlot(System.IAsyncResult result);
+            QueryResult<AdminApp.Web.Slot> EndGetSlot(System.IAsyncResult result);
             /// <summary>
             /// Begins an asynchronous invocation of the GetServerTime operation.
             /// </summary>

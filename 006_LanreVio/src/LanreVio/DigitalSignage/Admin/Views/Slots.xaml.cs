@@ -15,8 +15,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
     public partial class Slots : Page
     {
         private List<Room> _rooms;
-        private List<Session> _sessions;
-        private List<Speaker> _speakers;
+        private List<Web.Session> _sessions;
+        private List<Web.Speaker> _speakers;
 
         private bool _roomsLoaded = false;
         private bool _sessionsLoaded = false;
@@ -133,10 +133,10 @@ namespace LanreVio.DigitalSignage.Admin.Views
             _sessionsLoaded = true;
             if (!e.HasError)
             {
-                _sessions = new List<Session>();
+                _sessions = new List<Web.Session>();
                 DigitalSignageDomainContext cont = sessionDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
-                foreach (Session item in cont.Sessions)
+                foreach (Web.Session item in cont.Sessions)
                 {
                     _sessions.Add(item);
                 }
@@ -158,10 +158,10 @@ namespace LanreVio.DigitalSignage.Admin.Views
             _speakersLoaded = true;
             if (!e.HasError)
             {
-                _speakers = new List<Speaker>();
+                _speakers = new List<Web.Speaker>();
                 DigitalSignageDomainContext cont = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
-                foreach (Speaker item in cont.Speakers)
+                foreach (Web.Speaker item in cont.Speakers)
                 {
                     _speakers.Add(item);
                 }
@@ -284,7 +284,7 @@ namespace LanreVio.DigitalSignage.Admin.Views
             combo.ItemsSource = _sessions;
             Slot slot = combo.DataContext as Slot;
 
-            foreach (Session item in combo.Items)
+            foreach (Web.Session item in combo.Items)
             {
                 if (item != null)
                 {
@@ -308,7 +308,7 @@ namespace LanreVio.DigitalSignage.Admin.Views
         {
             ComboBox combo = sender as ComboBox;
             Slot slot = combo.DataContext as Slot;
-            Session session = combo.SelectedItem as Session;
+            Web.Session session = combo.SelectedItem as Web.Session;
             slot.SessionId = session.Id;
         }
 
@@ -331,7 +331,7 @@ namespace LanreVio.DigitalSignage.Admin.Views
             {
                 for (int i = 0; i < combo.Items.Count; i++)
                 {
-                    Speaker sp = combo.Items[i] as Speaker;
+                    Web.Speaker sp = combo.Items[i] as Web.Speaker;
                     if (sp.Id == slot.SpeakerId)
                     {
                         combo.SelectedIndex = i;
@@ -348,7 +348,7 @@ namespace LanreVio.DigitalSignage.Admin.Views
         {
             ComboBox combo = sender as ComboBox;
             Slot slot = combo.DataContext as Slot;
-            Speaker speaker = combo.SelectedItem as Speaker;
+            Web.Speaker speaker = combo.SelectedItem as Web.Speaker;
             slot.SpeakerId = speaker.Id;
         }
 

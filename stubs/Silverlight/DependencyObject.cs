@@ -1,0 +1,256 @@
+// Stand-in for Silverlight's dependency property system: DependencyProperty, PropertyMetadata, DependencyObject.
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Threading;
+
+namespace System.Windows
+{
+    public delegate void PropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e);
+
+    public delegate void DependencyPropertyChangedEventHandler(object sender, DependencyPropertyChangedEventArgs e);
+
+    public class DependencyPropertyChangedEventArgs : EventArgs
+    {
+        internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
+        {
+            Property = property;
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public DependencyProperty Property { get; private set; }
+
+        public object OldValue { get; private set; }
+
+        public object NewValue { get; private set; }
+    }
+
+    public class PropertyMetadata
+    {
+        public PropertyMetadata(object defaultValue)
+            : this(defaultValue, null)
+        {
+        }
+
+        public PropertyMetadata(object defaultValue, PropertyChangedCallback propertyChangedCallback)
+        {
+            DefaultValue = defaultValue;
+            Callback = propertyChangedCallback;
+        }
+
+        internal object DefaultValue;
+        internal PropertyChangedCallback Callback;
+    }
+
+    public class DependencyProperty
+    {
+        internal string Name;
+        internal Type PropertyType;
+        internal PropertyMetadata Metadata;
+        internal bool Inherits;
+
+        public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
+        {
+            DependencyProperty dp = new DependencyProperty();
+            dp.Name = name;
+            dp.PropertyType = propertyType;
+            object def = typeMetadata == null ? null : typeMetadata.DefaultValue;
+            if (def == null && propertyType.IsValueType && Nullable.GetUnderlyingType(propertyType) == null)
+            {
+                def = Activator.CreateInstance(propertyType);
+            }
+            dp.Metadata = new PropertyMetadata(def, typeMetadata == null ? null : typeMetadata.Callback);
+            return dp;
+        }
+    }
+
+    /// <summary>
+    /// Local values, and bindings read when the property is read (pull). A TwoWay set writes to the
+    /// source; an exception from there is kept as the element's validation error.
+    /// </summary>
+    public class DependencyObject
+    {
+        private readonly Dictionary<DependencyProperty, object> _values = new Dictionary<DependencyProperty, object>();
+        private readonly Dictionary<DependencyProperty, Binding> _bindings = new Dictionary<DependencyProperty, Binding>();
+        internal readonly Dictionary<DependencyProperty, ValidationError> Errors = new Dictionary<DependencyProperty, ValidationError>();
+
+        public Dispatcher Dispatcher
+        {
+            get { return Deployment.Current.Dispatcher; }
+        }
+
+        internal virtual DependencyObject InheritanceParent
+        {
+            get { return null; }
+        }
+
+        public object GetValue(DependencyProperty dp)
+        {
+            Binding b;
+            if (_bindings.TryGetValue(dp, out b))
+            {
+                object target;
+                PropertyInfo last;
+                object value = Evaluate(b, dp, out target, out last);
+                ValidationError error;
+                if (Errors.TryGetValue(dp, out error))
+                {
+                    if (error.Source == target)
+                    {
+                        return error.Value;
+                    }
+                    Errors.Remove(dp);
+                }
+                if (b.Converter != null)
+                {
+                    value = b.Converter.Convert(value, dp.PropertyType, b.ConverterParameter, CultureInfo.CurrentCulture);
+                }
+                return value == null && dp.PropertyType.IsValueType ? dp.Metadata.DefaultValue : To(value, dp.PropertyType);
+            }
+            object v;
+            if (_values.TryGetValue(dp, out v))
+            {
+                return v;
+            }
+            if (dp.Inherits && InheritanceParent != null)
+            {
+                return InheritanceParent.GetValue(dp);
+            }
+            return dp.Metadata.DefaultValue;
+        }
+
+        public void SetValue(DependencyProperty dp, object value)
+        {
+            object old = GetValue(dp);
+            Binding b;
+            if (_bindings.TryGetValue(dp, out b) && b.Mode == BindingMode.TwoWay)
+            {
+                WriteBack(b, dp, value);
+            }
+            else
+            {
+                _bindings.Remove(dp);
+                _values[dp] = value;
+            }
+            if (!Equals(old, value) && dp.Metadata.Callback != null)
+            {
+                dp.Metadata.Callback(this, new DependencyPropertyChangedEventArgs(dp, old, value));
+            }
+        }
+
+        public void ClearValue(DependencyProperty dp)
+        {
+            _bindings.Remove(dp);
+            _values.Remove(dp);
+        }
+
+        internal void SetBindingCore(DependencyProperty dp, Binding binding)
+        {
+            _values.Remove(dp);
+            _bindings[dp] = binding;
+        }
+
+        private object Evaluate(Binding b, DependencyProperty dp, out object target, out PropertyInfo last)
+        {
+            object source;
+            if (b.ElementName != null)
+            {
+                source = b.Scope == null ? null : b.Scope.Find(b.ElementName);
+            }
+            else if (b.Source != null)
+            {
+                source = b.Source;
+            }
+            else
+            {
+                DependencyObject from = dp == FrameworkElement.DataContextProperty ? InheritanceParent : this;
+                source = from == null ? null : from.GetValue(FrameworkElement.DataContextProperty);
+            }
+            target = source;
+            last = null;
+            string[] parts = b.Path == null || b.Path.Path == "" || b.Path.Path == "." ? new string[0] : b.Path.Path.Split('.');
+            for (int i = 0; i < parts.Length && source != null; i++)
+            {
+                target = source;
+                last = source.GetType().GetProperty(parts[i], BindingFlags.Public | BindingFlags.Instance);
+                source = last == null ? null : last.GetValue(source, null);
+            }
+            return source;
+        }
+
+        private void WriteBack(Binding b, DependencyProperty dp, object value)
+        {
+            object target;
+            PropertyInfo last;
+            Evaluate(b, dp, out target, out last);
+            if (last == null)
+            {
+                return;
+            }
+            try
+            {
+                object v = b.Converter != null ? b.Converter.ConvertBack(value, last.PropertyType, b.ConverterParameter, CultureInfo.CurrentCulture) : value;
+                last.SetValue(target, To(v, last.PropertyType), null);
+                Errors.Remove(dp);
+            }
+            catch (Exception e)
+            {
+                while (e is TargetInvocationException && e.InnerException != null)
+                {
+                    e = e.InnerException;
+                }
+                Errors[dp] = new ValidationError(e, target, value);
+            }
+        }
+
+        /// <summary>
+        /// Converts a value (a XAML string or a bound value) to the type of the property it goes to.
+        /// </summary>
+        internal static object To(object value, Type type)
+        {
+            if (value == null || type.IsInstanceOfType(value))
+            {
+                return value;
+            }
+            Type t = Nullable.GetUnderlyingType(type) ?? type;
+            string s = value as string;
+            if (t == typeof(string))
+            {
+                return value.ToString();
+            }
+            if (s != null && t != type && s.Length == 0)
+            {
+                return null;
+            }
+            if (s != null && t.IsEnum)
+            {
+                return Enum.Parse(t, s, true);
+            }
+            if (s != null && t == typeof(double) && s == "Auto")
+            {
+                return double.NaN;
+            }
+            if (s != null && t == typeof(Uri))
+            {
+                return new Uri(s, UriKind.RelativeOrAbsolute);
+            }
+            if (s != null && t == typeof(TimeSpan))
+            {
+                return TimeSpan.Parse(s, CultureInfo.InvariantCulture);
+            }
+            if (s != null && typeof(Media.Brush).IsAssignableFrom(t))
+            {
+                return new Media.SolidColorBrush(Media.Color.Parse(s));
+            }
+            if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(t))
+            {
+                return Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
+            }
+            throw new InvalidCastException("Cannot convert '" + value + "' to " + type.Name + ".");
+        }
+    }
+}
