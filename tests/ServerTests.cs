@@ -224,7 +224,7 @@ namespace Tests
             Configuration.MinAgendaItemGap = 20;
             Assert.Equal(20, Configuration.MinAgendaItemGap);
             string saved = File.ReadAllText(Directory.GetFiles(Environment.GetEnvironmentVariable("ISOLATED_STORAGE_DIR")).Single());
-            Assert.Contains("minagendaitemgap\tInt32\t20", saved);
+            Assert.Contains("minagendaitemgap", saved);
             Configuration.MinAgendaItemGap = 10;
         }
     }

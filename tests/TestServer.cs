@@ -1,7 +1,6 @@
 extern alias server;
 
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -49,10 +48,16 @@ namespace Tests
             {
                 new Application();
             }
-            Application.Current.Host.Source = new Uri(Url + "/ClientBin/Test.xap");
+            Source = new Uri(Url + "/ClientBin/Test.xap");
+            Application.Current.Host.Source = Source;
         }
 
         public string Url { get; private set; }
+
+        /// <summary>
+        /// For Host.Source of an Application created after the server.
+        /// </summary>
+        public Uri Source { get; private set; }
 
         /// <summary>
         /// Runs the dispatcher until the operation completes.
@@ -66,6 +71,7 @@ namespace Tests
         public void Dispose()
         {
             _app.StopAsync().GetAwaiter().GetResult();
+            _app.DisposeAsync().AsTask().GetAwaiter().GetResult();
             SqliteConnection.ClearAllPools();
             File.Delete(_database);
         }

@@ -34,6 +34,10 @@ namespace System.Web.DomainServices
             applyChanges();
         }
 
+        /// <summary>
+        /// SubmitChanges, or the public method of that name that answers a value (a query or an
+        /// invoke), its parameters taken from the body by name.
+        /// </summary>
         internal object Call(HttpContext context, string operation, JsonElement body)
         {
             Context = context;
@@ -42,7 +46,7 @@ namespace System.Web.DomainServices
                 return SubmitChanges(body.GetProperty("changeSet"));
             }
             MethodInfo method = GetType().GetMethod(operation);
-            if (method == null || method.DeclaringType == typeof(object) || method.DeclaringType == typeof(DomainService))
+            if (method == null || method.ReturnType == typeof(void) || method.DeclaringType == typeof(object))
             {
                 throw new MissingMethodException(GetType().Name + " has no operation " + operation + ".");
             }

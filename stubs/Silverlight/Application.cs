@@ -89,9 +89,11 @@ namespace System.Windows
             return all;
         }
 
+        /// <summary>
+        /// Children before their parent, so a parent's Loaded comes after its children's.
+        /// </summary>
         private static void Walk(FrameworkElement e, List<FrameworkElement> all, bool update)
         {
-            all.Add(e);
             if (update)
             {
                 Dispatcher.Guard(e.OnUpdatePass);
@@ -100,6 +102,7 @@ namespace System.Windows
             {
                 Walk(child, all, update);
             }
+            all.Add(e);
         }
 
         /// <summary>
@@ -175,15 +178,12 @@ namespace System.Windows
 
     public enum MessageBoxButton
     {
-        OK,
-        OKCancel
+        OK
     }
 
     public enum MessageBoxResult
     {
-        None,
-        OK,
-        Cancel
+        OK
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 // Stand-in for Silverlight's controls (System.Windows.Controls): panels, text, buttons, content, navigation Page/Frame, ChildWindow, MediaElement.
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -164,8 +163,6 @@ namespace System.Windows.Controls
 
     public class Canvas : Panel
     {
-        public static readonly DependencyProperty LeftProperty = DependencyProperty.Register("Left", typeof(double), typeof(Canvas), null);
-
         public static readonly DependencyProperty TopProperty = DependencyProperty.Register("Top", typeof(double), typeof(Canvas), null);
     }
 
@@ -314,15 +311,6 @@ namespace System.Windows.Controls
 
     public class DataPager : Control
     {
-        public static readonly DependencyProperty SourceProperty = DependencyProperty.Register("Source", typeof(IEnumerable), typeof(DataPager), null);
-
-        public IEnumerable Source
-        {
-            get { return (IEnumerable)GetValue(SourceProperty); }
-            set { SetValue(SourceProperty, value); }
-        }
-
-        public int PageSize { get; set; }
     }
 
     /// <summary>
@@ -342,8 +330,6 @@ namespace System.Windows.Controls
         public event RoutedEventHandler MediaOpened;
 
         public event RoutedEventHandler MediaEnded;
-
-        public Uri Source { get; set; }
 
         public MediaElementState CurrentState { get; private set; }
 

@@ -34,8 +34,6 @@ namespace System.Windows.Data
 
         public string ElementName { get; set; }
 
-        public object Source { get; set; }
-
         public BindingMode Mode { get; set; }
 
         public IValueConverter Converter { get; set; }

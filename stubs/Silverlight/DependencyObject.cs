@@ -1,7 +1,6 @@
 // Stand-in for Silverlight's dependency property system: DependencyProperty, PropertyMetadata, DependencyObject.
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -142,12 +141,6 @@ namespace System.Windows
             }
         }
 
-        public void ClearValue(DependencyProperty dp)
-        {
-            _bindings.Remove(dp);
-            _values.Remove(dp);
-        }
-
         internal void SetBindingCore(DependencyProperty dp, Binding binding)
         {
             _values.Remove(dp);
@@ -160,10 +153,6 @@ namespace System.Windows
             if (b.ElementName != null)
             {
                 source = b.Scope == null ? null : b.Scope.Find(b.ElementName);
-            }
-            else if (b.Source != null)
-            {
-                source = b.Source;
             }
             else
             {

@@ -72,7 +72,6 @@ namespace System.Windows.Media
     {
         Closed,
         Opening,
-        Buffering,
         Playing,
         Paused,
         Stopped

@@ -90,7 +90,13 @@ namespace LanreVio.DigitalSignage.Admin.Views
             }
             else
             {
+                _rooms = new List<Room>();
+                DigitalSignageDomainContext cont = roomDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
+                foreach (Room item in cont.Rooms)
+                {
+                    _rooms.Add(item);
+                }
             }
         }
 
