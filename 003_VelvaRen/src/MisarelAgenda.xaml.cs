@@ -26,6 +26,8 @@ namespace VelvaRen
             // Without slot data the slide ends at once instead of waiting.
             if (Configuration.AllSlots != null && Configuration.AllSlotsByRoom != null)
             {
+                // The story shows this one object several times, so the previous showing's last page goes first.
+                _itemsPanel.Children.Clear();
                 int gap = Configuration.MinAgendaItemGap;
                 var allSlotsOrdered = Configuration.TodaysUpcomingSessions;
 
