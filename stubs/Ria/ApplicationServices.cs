@@ -1,5 +1,4 @@
 // Stand-in for the RIA client's AuthenticationDomainContextBase (System.Windows.Ria.ApplicationServices) and WebContextBase (System.Windows.Ria).
-using System;
 using System.Windows.Ria.Services;
 
 namespace System.Windows.Ria.ApplicationServices

@@ -1,5 +1,4 @@
 // Stand-in for the RIA client's DomainContext and EntityQuery (System.Windows.Ria).
-using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -40,10 +39,6 @@ namespace System.Windows.Ria
 
         protected DomainContext(DomainClient domainClient)
         {
-            if (domainClient == null)
-            {
-                throw new ArgumentNullException("domainClient");
-            }
             _domainClient = domainClient;
         }
 
@@ -99,11 +94,9 @@ namespace System.Windows.Ria
         public LoadOperation<TEntity> Load<TEntity>(EntityQuery<TEntity> query, Action<LoadOperation<TEntity>> callback, object userState) where TEntity : Entity
         {
             LoadOperation<TEntity> operation = new LoadOperation<TEntity>();
-            operation.EntityQuery = query;
-            operation.UserState = userState;
             if (callback != null)
             {
-                operation.Callback = o => callback((LoadOperation<TEntity>)o);
+                operation.Completed += (s, e) => callback(operation);
             }
             EntitySet set = EntityContainer.GetEntitySet<TEntity>();
             _domainClient.Send(query.QueryName, query.Parameters, operation, answer =>
@@ -119,27 +112,24 @@ namespace System.Windows.Ria
             return operation;
         }
 
+        /// <summary>
+        /// Sends every new, modified and deleted entity (by its index in the change set, with the
+        /// operation, its type, its values and its values before the edit); the stored values that
+        /// come back (new ids among them) are applied and the entities become unmodified.
+        /// </summary>
         public SubmitOperation SubmitChanges()
         {
-            return SubmitChanges(null, null);
-        }
-
-        /// <summary>
-        /// Sends every new, modified and deleted entity; the stored values that come back (new
-        /// ids among them) are applied and the entities become unmodified.
-        /// </summary>
-        public SubmitOperation SubmitChanges(Action<SubmitOperation> callback, object userState)
-        {
             SubmitOperation operation = new SubmitOperation();
-            operation.UserState = userState;
-            if (callback != null)
-            {
-                operation.Callback = o => callback((SubmitOperation)o);
-            }
             List<Entity> changes = EntityContainer.GetChanges();
-            List<ChangeSetEntry> changeSet = changes.Select((e, i) => new ChangeSetEntry(i, e)).ToList();
             Dictionary<string, object> parameters = new Dictionary<string, object>();
-            parameters.Add("changeSet", changeSet.Select(c => c.ToWire()).ToList());
+            parameters.Add("changeSet", changes.Select((e, i) => new Dictionary<string, object>
+            {
+                { "Id", i },
+                { "Operation", e.EntityState == EntityState.New ? "Insert" : e.EntityState == EntityState.Deleted ? "Delete" : "Update" },
+                { "Type", e.GetType().Name },
+                { "Entity", e.Values() },
+                { "OriginalEntity", e.Original ?? e.Values() }
+            }).ToList());
             _domainClient.Send("SubmitChanges", parameters, operation, answer =>
             {
                 foreach (JsonElement item in answer.EnumerateArray())
@@ -162,10 +152,9 @@ namespace System.Windows.Ria
         protected InvokeOperation InvokeOperation(string operationName, Type returnType, IDictionary<string, object> parameters, bool hasSideEffects, Delegate callback, object userState)
         {
             InvokeOperation operation = (InvokeOperation)Activator.CreateInstance(typeof(InvokeOperation<>).MakeGenericType(returnType));
-            operation.UserState = userState;
             if (callback != null)
             {
-                operation.Callback = o => callback.DynamicInvoke(o);
+                operation.Completed += (s, e) => callback.DynamicInvoke(operation);
             }
             _domainClient.Send(operationName, parameters, operation, answer =>
             {

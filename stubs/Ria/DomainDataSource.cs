@@ -1,5 +1,4 @@
-// Stand-in for the RIA controls DomainDataSource, Parameter, LoadedDataEventArgs and SubmittedChangesEventArgs (System.Windows.Controls).
-using System;
+// Stand-in for the RIA controls DomainDataSource, Parameter, LoadedDataEventArgs and SubmittedChangesEventArgs with their shared base (System.Windows.Controls).
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -71,12 +70,11 @@ namespace System.Windows.Controls
             {
                 Parameter parameter = QueryParameters.FirstOrDefault(p => p.ParameterName == info.Name);
                 object value = parameter == null ? null : parameter.Value;
-                Type type = Nullable.GetUnderlyingType(info.ParameterType) ?? info.ParameterType;
-                if (value == null && info.ParameterType.IsValueType && type == info.ParameterType)
+                if (value == null && info.ParameterType.IsValueType)
                 {
                     return;
                 }
-                arguments.Add(value == null || type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type));
+                arguments.Add(value);
             }
             EntityQuery query = (EntityQuery)method.Invoke(DomainContext, arguments.ToArray());
             EntitySet set = DomainContext.EntityContainer.GetEntitySet(query.EntityType);
@@ -99,13 +97,14 @@ namespace System.Windows.Controls
 
         public void SubmitChanges()
         {
-            DomainContext.SubmitChanges(operation =>
+            SubmitOperation operation = DomainContext.SubmitChanges();
+            operation.Completed += (s, e) =>
             {
                 if (SubmittedChanges != null)
                 {
                     SubmittedChanges(this, new SubmittedChangesEventArgs(operation));
                 }
-            }, null);
+            };
         }
 
         public void RejectChanges()
@@ -146,11 +145,14 @@ namespace System.Windows.Controls
         }
     }
 
-    public class LoadedDataEventArgs : EventArgs
+    /// <summary>
+    /// The finished operation's error, as LoadedData and SubmittedChanges report it.
+    /// </summary>
+    public abstract class OperationEventArgs : EventArgs
     {
         private readonly OperationBase _operation;
 
-        internal LoadedDataEventArgs(OperationBase operation)
+        internal OperationEventArgs(OperationBase operation)
         {
             _operation = operation;
         }
@@ -171,28 +173,19 @@ namespace System.Windows.Controls
         }
     }
 
-    public class SubmittedChangesEventArgs : EventArgs
+    public class LoadedDataEventArgs : OperationEventArgs
     {
-        private readonly OperationBase _operation;
+        internal LoadedDataEventArgs(OperationBase operation)
+            : base(operation)
+        {
+        }
+    }
 
+    public class SubmittedChangesEventArgs : OperationEventArgs
+    {
         internal SubmittedChangesEventArgs(OperationBase operation)
+            : base(operation)
         {
-            _operation = operation;
-        }
-
-        public bool HasError
-        {
-            get { return _operation.HasError; }
-        }
-
-        public Exception Error
-        {
-            get { return _operation.Error; }
-        }
-
-        public void MarkErrorAsHandled()
-        {
-            _operation.MarkErrorAsHandled();
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the RIA client's Entity, EntityState and EntityKey (System.Windows.Ria).
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -20,7 +19,7 @@ namespace System.Windows.Ria
 
     public abstract class Entity : INotifyPropertyChanged
     {
-        private Dictionary<string, object> _original;
+        internal Dictionary<string, object> Original;
         internal EntitySet Set;
         internal bool Merging;
         internal List<Action> RefResets = new List<Action>();
@@ -42,11 +41,6 @@ namespace System.Windows.Ria
         internal Dictionary<string, object> Values()
         {
             return DataMembers(GetType()).ToDictionary(p => p.Name, p => p.GetValue(this));
-        }
-
-        internal Dictionary<string, object> Original
-        {
-            get { return _original; }
         }
 
         /// <summary>
@@ -74,17 +68,17 @@ namespace System.Windows.Ria
 
         internal void AcceptChanges(EntityState state)
         {
-            _original = null;
+            Original = null;
             EntityState = state;
         }
 
         internal void RejectValues()
         {
-            if (_original != null)
+            if (Original != null)
             {
-                Merge(_original);
+                Merge(Original);
             }
-            _original = null;
+            Original = null;
         }
 
         protected void ValidateProperty(string propertyName, object value)
@@ -106,10 +100,10 @@ namespace System.Windows.Ria
             {
                 throw new InvalidOperationException("A deleted entity can't be edited.");
             }
-            if (_original == null)
+            if (Original == null)
             {
                 Set.Check(EntitySetOperations.Edit, "edit");
-                _original = Values();
+                Original = Values();
                 EntityState = EntityState.Modified;
             }
         }

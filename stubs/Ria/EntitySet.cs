@@ -1,5 +1,4 @@
 // Stand-in for the RIA client's EntitySet, EntitySet<T>, EntitySetOperations and EntityContainer (System.Windows.Ria).
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,16 +45,6 @@ namespace System.Windows.Ria
         public void Add(Entity entity)
         {
             Check(EntitySetOperations.Add, "add");
-            if (entity.Set == this && entity.EntityState == EntityState.Deleted)
-            {
-                entity.EntityState = entity.Original != null ? EntityState.Modified : EntityState.Unmodified;
-                Current.Add(entity);
-                return;
-            }
-            if (entity.Set != null)
-            {
-                throw new InvalidOperationException("The entity is already in a set.");
-            }
             entity.Set = this;
             entity.EntityState = EntityState.New;
             Current.Add(entity);
@@ -65,10 +54,6 @@ namespace System.Windows.Ria
         public void Remove(Entity entity)
         {
             Check(EntitySetOperations.Remove, "remove");
-            if (entity.Set != this || !Current.Contains(entity))
-            {
-                throw new InvalidOperationException("The entity is not in this set.");
-            }
             Current.Remove(entity);
             if (entity.EntityState == EntityState.New)
             {
@@ -160,16 +145,6 @@ namespace System.Windows.Ria
         internal EntitySet(EntityContainer container, EntitySetOperations operations)
             : base(container, typeof(TEntity), operations)
         {
-        }
-
-        public void Add(TEntity entity)
-        {
-            base.Add(entity);
-        }
-
-        public void Remove(TEntity entity)
-        {
-            base.Remove(entity);
         }
 
         public new IEnumerator<TEntity> GetEnumerator()

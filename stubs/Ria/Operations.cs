@@ -1,5 +1,4 @@
 // Stand-in for the RIA client's operations: OperationBase, LoadOperation, SubmitOperation, InvokeOperation (System.Windows.Ria).
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -7,7 +6,7 @@ namespace System.Windows.Ria
 {
     public abstract class OperationBase
     {
-        internal Action<OperationBase> Callback;
+        private bool _errorHandled;
 
         public event EventHandler Completed;
 
@@ -20,32 +19,24 @@ namespace System.Windows.Ria
 
         public Exception Error { get; private set; }
 
-        public bool IsErrorHandled { get; private set; }
-
-        public object UserState { get; internal set; }
-
         public void MarkErrorAsHandled()
         {
-            IsErrorHandled = true;
+            _errorHandled = true;
         }
 
         /// <summary>
-        /// Runs the callback and the Completed handlers; an error that none of them handled is
-        /// printed.
+        /// Runs the Completed handlers (the caller's callback among them); an error that none of
+        /// them handled is printed.
         /// </summary>
         internal void Complete(Exception error)
         {
             Error = error;
             IsComplete = true;
-            if (Callback != null)
-            {
-                Callback(this);
-            }
             if (Completed != null)
             {
                 Completed(this, EventArgs.Empty);
             }
-            if (HasError && !IsErrorHandled)
+            if (HasError && !_errorHandled)
             {
                 Console.WriteLine("Error: " + GetType().Name.Split('`')[0] + " failed: " + error.Message);
             }
@@ -55,18 +46,11 @@ namespace System.Windows.Ria
     public abstract class LoadOperation : OperationBase
     {
         internal List<Entity> Loaded = new List<Entity>();
-
-        public EntityQuery EntityQuery { get; internal set; }
-
-        public IEnumerable<Entity> Entities
-        {
-            get { return Loaded; }
-        }
     }
 
     public sealed class LoadOperation<TEntity> : LoadOperation where TEntity : Entity
     {
-        public new IEnumerable<TEntity> Entities
+        public IEnumerable<TEntity> Entities
         {
             get { return Loaded.Cast<TEntity>(); }
         }

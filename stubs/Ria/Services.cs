@@ -1,11 +1,9 @@
 // Stand-in for the RIA client's wire types (System.Windows.Ria.Services): DomainClient, WebDomainClient, QueryResult, ChangeSetEntry, DomainServiceFault.
-using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
-using System.Windows.Ria;
 
 namespace System.Windows.Ria.Services
 {
@@ -25,16 +23,12 @@ namespace System.Windows.Ria.Services
 
         public WebDomainClient(Uri serviceUri)
         {
-            if (serviceUri == null)
-            {
-                throw new ArgumentNullException("serviceUri");
-            }
             _serviceUri = serviceUri;
         }
 
         internal override void Send(string operationName, IDictionary<string, object> parameters, OperationBase operation, Action<JsonElement> read)
         {
-            Uri service = _serviceUri.IsAbsoluteUri ? _serviceUri : new Uri(Application.Current.Host.Source, _serviceUri);
+            Uri service = new Uri(Application.Current.Host.Source, _serviceUri);
             Uri target = new Uri(service.AbsoluteUri.TrimEnd('/') + "/" + operationName);
             string body = JsonSerializer.Serialize(parameters ?? new Dictionary<string, object>());
             Task.Run(async () =>
@@ -108,32 +102,9 @@ namespace System.Windows.Ria.Services
     }
 
     /// <summary>
-    /// One entry of a change set: the operation on an entity, with its values before the edit.
+    /// Named by the contracts; DomainContext.SubmitChanges builds the entries that go on the wire.
     /// </summary>
     public sealed class ChangeSetEntry
     {
-        internal ChangeSetEntry(int id, Entity entity)
-        {
-            Id = id;
-            Entity = entity;
-            Operation = entity.EntityState == EntityState.New ? "Insert" : entity.EntityState == EntityState.Deleted ? "Delete" : "Update";
-        }
-
-        public int Id { get; private set; }
-
-        public string Operation { get; private set; }
-
-        public Entity Entity { get; private set; }
-
-        internal Dictionary<string, object> ToWire()
-        {
-            Dictionary<string, object> wire = new Dictionary<string, object>();
-            wire["Id"] = Id;
-            wire["Operation"] = Operation;
-            wire["Type"] = Entity.GetType().Name;
-            wire["Entity"] = Entity.Values();
-            wire["OriginalEntity"] = Entity.Original ?? Entity.Values();
-            return wire;
-        }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the RIA server's DomainService base and its HTTP endpoint (queries and invokes by name, change sets on Insert/Update/Delete).
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -50,7 +49,7 @@ namespace System.Web.DomainServices
             {
                 throw new MissingMethodException(GetType().Name + " has no operation " + operation + ".");
             }
-            return Invoke(method, method.GetParameters().Select(p => Argument(body, p.Name, p.ParameterType)).ToArray());
+            return Invoke(method, method.GetParameters().Select(p => body.GetProperty(p.Name).Deserialize(p.ParameterType)).ToArray());
         }
 
         private List<object> SubmitChanges(JsonElement changeSet)
@@ -74,16 +73,6 @@ namespace System.Web.DomainServices
                 }
             });
             return answer;
-        }
-
-        private static object Argument(JsonElement body, string name, Type type)
-        {
-            JsonElement value;
-            if (body.ValueKind == JsonValueKind.Object && body.TryGetProperty(name, out value))
-            {
-                return value.Deserialize(type);
-            }
-            return type.IsValueType ? Activator.CreateInstance(type) : null;
         }
 
         private object Invoke(MethodInfo method, object[] arguments)

@@ -1,7 +1,5 @@
 // Stand-in for the sign-in services (AuthenticationService, UserRegistrationService) behind AdminApp-Web-AuthenticationService.svc and AdminApp-Web-UserRegistrationService.svc: plain, users kept in memory.
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using Microsoft.AspNetCore.Routing;
 
 namespace System.Web.DomainServices
@@ -19,15 +17,9 @@ namespace System.Web.DomainServices
     {
         public string UserName { get; set; }
 
-        public string Email { get; set; }
-
         public string FriendlyName { get; set; }
 
         public string Password { get; set; }
-
-        public string Question { get; set; }
-
-        public string Answer { get; set; }
     }
 
     /// <summary>
@@ -88,30 +80,20 @@ namespace System.Web.DomainServices
 
     public class UserRegistrationService : DomainService
     {
-        public IEnumerable<RegistrationData> GetUsers()
-        {
-            lock (Users.Registered)
-            {
-                return Users.Registered.Values.Select(r => new RegistrationData { UserName = r.UserName, Email = r.Email, FriendlyName = r.FriendlyName }).ToList();
-            }
-        }
-
+        /// <summary>
+        /// Stores the new user with its password; the answer goes back without the password.
+        /// </summary>
         public void InsertRegistrationData(RegistrationData user)
         {
-            CreateUser(user, user.Password);
-            user.Password = null;
-        }
-
-        private void CreateUser(RegistrationData user, string password)
-        {
             lock (Users.Registered)
             {
-                if (string.IsNullOrEmpty(user.UserName) || string.IsNullOrEmpty(password) || Users.Registered.ContainsKey(user.UserName))
+                if (string.IsNullOrEmpty(user.UserName) || string.IsNullOrEmpty(user.Password) || Users.Registered.ContainsKey(user.UserName))
                 {
                     throw new InvalidOperationException("The user can't be created: the name is missing or taken, or the password is missing.");
                 }
-                Users.Registered[user.UserName] = new RegistrationData { UserName = user.UserName, Email = user.Email, FriendlyName = user.FriendlyName, Password = password };
+                Users.Registered[user.UserName] = new RegistrationData { UserName = user.UserName, FriendlyName = user.FriendlyName, Password = user.Password };
             }
+            user.Password = null;
         }
     }
 

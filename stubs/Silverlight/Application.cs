@@ -66,11 +66,6 @@ namespace System.Windows
             }
         }
 
-        internal static Content HostContent
-        {
-            get { return Current == null ? new Content() : Current.Host.Content; }
-        }
-
         /// <summary>
         /// The shown tree in order: open child windows (last opened first), then the root visual.
         /// </summary>

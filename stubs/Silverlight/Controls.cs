@@ -1,13 +1,11 @@
 // Stand-in for Silverlight's controls (System.Windows.Controls): panels, text, buttons, content, navigation Page/Frame, ChildWindow, MediaElement.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Navigation;
-using System.Xml;
 
 namespace System.Windows.Controls
 {
@@ -35,64 +33,28 @@ namespace System.Windows.Controls
 
     public class ContentControl : Control
     {
-        private object _content;
-
         public object Content
         {
-            get { return _content; }
-            set
-            {
-                Release(_content);
-                _content = value;
-                Adopt(value);
-            }
-        }
-
-        internal override IEnumerable<FrameworkElement> VisualChildren
-        {
-            get { return (_content as FrameworkElement) == null ? base.VisualChildren : new[] { (FrameworkElement)_content }; }
+            get { return ContentChild; }
+            set { ContentChild = value; }
         }
     }
 
     public class UserControl : Control
     {
-        private UIElement _content;
-
         public UIElement Content
         {
-            get { return _content; }
-            set
-            {
-                Release(_content);
-                _content = value;
-                Adopt(value);
-            }
-        }
-
-        internal override IEnumerable<FrameworkElement> VisualChildren
-        {
-            get { return (_content as FrameworkElement) == null ? base.VisualChildren : new[] { (FrameworkElement)_content }; }
+            get { return (UIElement)ContentChild; }
+            set { ContentChild = value; }
         }
     }
 
     public class ContentPresenter : FrameworkElement
     {
-        private object _content;
-
         public object Content
         {
-            get { return _content; }
-            set
-            {
-                Release(_content);
-                _content = value;
-                Adopt(value);
-            }
-        }
-
-        internal override IEnumerable<FrameworkElement> VisualChildren
-        {
-            get { return (_content as FrameworkElement) == null ? base.VisualChildren : new[] { (FrameworkElement)_content }; }
+            get { return ContentChild; }
+            set { ContentChild = value; }
         }
     }
 
@@ -113,19 +75,6 @@ namespace System.Windows.Controls
         {
             base.InsertItem(index, item);
             _owner.Adopt(item);
-        }
-
-        protected override void SetItem(int index, UIElement item)
-        {
-            _owner.Release(this[index]);
-            base.SetItem(index, item);
-            _owner.Adopt(item);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            _owner.Release(this[index]);
-            base.RemoveItem(index);
         }
 
         protected override void ClearItems()
@@ -205,16 +154,12 @@ namespace System.Windows.Controls
         public string TargetName { get; set; }
 
         /// <summary>
-        /// Navigates the frame named by TargetName, else the first frame of the shown tree.
+        /// Navigates the frame named by TargetName.
         /// </summary>
         internal override void OnClick()
         {
             base.OnClick();
-            if (NavigateUri != null)
-            {
-                Frame frame = TargetName != null ? FindName(TargetName) as Frame : Application.ShownTree().OfType<Frame>().FirstOrDefault();
-                frame.Navigate(NavigateUri);
-            }
+            ((Frame)FindName(TargetName)).Navigate(NavigateUri);
         }
     }
 
@@ -236,32 +181,17 @@ namespace System.Windows.Controls
         }
 
         /// <summary>
-        /// The path names a page's XAML file in the application's assembly (or a component URI);
-        /// the page is the class that the file's x:Class names.
+        /// The path names a page's XAML file in the application's assembly; the page is the class
+        /// that the file's x:Class names.
         /// </summary>
-        public bool Navigate(Uri source)
+        internal void Navigate(Uri source)
         {
-            string path = source.OriginalString;
             Assembly assembly = Application.Current.GetType().Assembly;
-            int component = path.IndexOf(";component/", StringComparison.Ordinal);
-            if (component >= 0)
-            {
-                assembly = Xaml.XamlLoader.FindAssembly(path.Substring(1, component - 1));
-                path = path.Substring(component + 10);
-            }
-            Stream xaml = assembly.GetManifestResourceStream(path.TrimStart('/'));
-            if (xaml == null)
-            {
-                throw new InvalidOperationException("No page at " + source.OriginalString + ".");
-            }
-            XmlDocument doc = new XmlDocument();
-            doc.Load(xaml);
-            string cls = doc.DocumentElement.GetAttribute("Class", Xaml.XamlLoader.XamlNamespace);
+            string cls = Xaml.XamlLoader.Read(assembly, source.OriginalString.TrimStart('/')).GetAttribute("Class", Xaml.XamlLoader.XamlNamespace);
             Page page = (Page)Activator.CreateInstance(assembly.GetType(cls, true));
             _source = source;
             Content = page;
-            page.OnNavigatedTo(new NavigationEventArgs(page, source));
-            return true;
+            page.OnNavigatedTo(new NavigationEventArgs());
         }
     }
 
@@ -269,8 +199,6 @@ namespace System.Windows.Controls
     {
         internal static readonly List<ChildWindow> Open = new List<ChildWindow>();
         private bool? _dialogResult;
-
-        public event EventHandler Closed;
 
         /// <summary>
         /// Setting it closes the window.
@@ -281,10 +209,7 @@ namespace System.Windows.Controls
             set
             {
                 _dialogResult = value;
-                if (Open.Remove(this) && Closed != null)
-                {
-                    Closed(this, EventArgs.Empty);
-                }
+                Open.Remove(this);
             }
         }
 
@@ -401,14 +326,5 @@ namespace System.Windows.Navigation
 {
     public class NavigationEventArgs : EventArgs
     {
-        internal NavigationEventArgs(object content, Uri uri)
-        {
-            Content = content;
-            Uri = uri;
-        }
-
-        public object Content { get; private set; }
-
-        public Uri Uri { get; private set; }
     }
 }

@@ -1,14 +1,11 @@
-// Stand-in for Silverlight's data binding: Binding, PropertyPath, IValueConverter (System.Windows.Data) and Validation (System.Windows.Controls).
-using System.Collections.Generic;
+// Stand-in for Silverlight's data binding: Binding, IValueConverter (System.Windows.Data) and the validation error that a TwoWay binding keeps (System.Windows.Controls).
 using System.Globalization;
-using System.Linq;
 
 namespace System.Windows.Data
 {
     public enum BindingMode
     {
         OneWay,
-        OneTime,
         TwoWay
     }
 
@@ -21,16 +18,7 @@ namespace System.Windows.Data
 
     public class Binding
     {
-        public Binding()
-        {
-        }
-
-        public Binding(string path)
-        {
-            Path = new PropertyPath(path);
-        }
-
-        public PropertyPath Path { get; set; }
+        public string Path { get; set; }
 
         public string ElementName { get; set; }
 
@@ -47,23 +35,11 @@ namespace System.Windows.Data
     }
 }
 
-namespace System.Windows
-{
-    public class PropertyPath
-    {
-        public PropertyPath(string path)
-        {
-            Path = path;
-        }
-
-        public string Path { get; private set; }
-    }
-}
-
 namespace System.Windows.Controls
 {
-    public class ValidationError
+    internal class ValidationError
     {
+        internal readonly Exception Exception;
         internal readonly object Source;
         internal readonly object Value;
 
@@ -72,21 +48,6 @@ namespace System.Windows.Controls
             Exception = exception;
             Source = source;
             Value = value;
-        }
-
-        public Exception Exception { get; private set; }
-
-        public object ErrorContent
-        {
-            get { return Exception.Message; }
-        }
-    }
-
-    public static class Validation
-    {
-        public static IList<ValidationError> GetErrors(DependencyObject element)
-        {
-            return element.Errors.Values.ToList();
         }
     }
 }

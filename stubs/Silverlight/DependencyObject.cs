@@ -14,16 +14,10 @@ namespace System.Windows
 
     public class DependencyPropertyChangedEventArgs : EventArgs
     {
-        internal DependencyPropertyChangedEventArgs(DependencyProperty property, object oldValue, object newValue)
+        internal DependencyPropertyChangedEventArgs(object newValue)
         {
-            Property = property;
-            OldValue = oldValue;
             NewValue = newValue;
         }
-
-        public DependencyProperty Property { get; private set; }
-
-        public object OldValue { get; private set; }
 
         public object NewValue { get; private set; }
     }
@@ -47,22 +41,14 @@ namespace System.Windows
 
     public class DependencyProperty
     {
-        internal string Name;
         internal Type PropertyType;
         internal PropertyMetadata Metadata;
-        internal bool Inherits;
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType, PropertyMetadata typeMetadata)
         {
             DependencyProperty dp = new DependencyProperty();
-            dp.Name = name;
             dp.PropertyType = propertyType;
-            object def = typeMetadata == null ? null : typeMetadata.DefaultValue;
-            if (def == null && propertyType.IsValueType && Nullable.GetUnderlyingType(propertyType) == null)
-            {
-                def = Activator.CreateInstance(propertyType);
-            }
-            dp.Metadata = new PropertyMetadata(def, typeMetadata == null ? null : typeMetadata.Callback);
+            dp.Metadata = typeMetadata ?? new PropertyMetadata(null);
             return dp;
         }
     }
@@ -108,14 +94,14 @@ namespace System.Windows
                 {
                     value = b.Converter.Convert(value, dp.PropertyType, b.ConverterParameter, CultureInfo.CurrentCulture);
                 }
-                return value == null && dp.PropertyType.IsValueType ? dp.Metadata.DefaultValue : To(value, dp.PropertyType);
+                return To(value, dp.PropertyType);
             }
             object v;
             if (_values.TryGetValue(dp, out v))
             {
                 return v;
             }
-            if (dp.Inherits && InheritanceParent != null)
+            if (dp == FrameworkElement.DataContextProperty && InheritanceParent != null)
             {
                 return InheritanceParent.GetValue(dp);
             }
@@ -137,7 +123,7 @@ namespace System.Windows
             }
             if (!Equals(old, value) && dp.Metadata.Callback != null)
             {
-                dp.Metadata.Callback(this, new DependencyPropertyChangedEventArgs(dp, old, value));
+                dp.Metadata.Callback(this, new DependencyPropertyChangedEventArgs(value));
             }
         }
 
@@ -161,7 +147,7 @@ namespace System.Windows
             }
             target = source;
             last = null;
-            string[] parts = b.Path == null || b.Path.Path == "" || b.Path.Path == "." ? new string[0] : b.Path.Path.Split('.');
+            string[] parts = string.IsNullOrEmpty(b.Path) ? new string[0] : b.Path.Split('.');
             for (int i = 0; i < parts.Length && source != null; i++)
             {
                 target = source;
@@ -182,8 +168,7 @@ namespace System.Windows
             }
             try
             {
-                object v = b.Converter != null ? b.Converter.ConvertBack(value, last.PropertyType, b.ConverterParameter, CultureInfo.CurrentCulture) : value;
-                last.SetValue(target, To(v, last.PropertyType), null);
+                last.SetValue(target, To(value, last.PropertyType), null);
                 Errors.Remove(dp);
             }
             catch (Exception e)
@@ -211,29 +196,13 @@ namespace System.Windows
             {
                 return value.ToString();
             }
-            if (s != null && t != type && s.Length == 0)
-            {
-                return null;
-            }
             if (s != null && t.IsEnum)
             {
                 return Enum.Parse(t, s, true);
             }
-            if (s != null && t == typeof(double) && s == "Auto")
-            {
-                return double.NaN;
-            }
             if (s != null && t == typeof(Uri))
             {
                 return new Uri(s, UriKind.RelativeOrAbsolute);
-            }
-            if (s != null && t == typeof(TimeSpan))
-            {
-                return TimeSpan.Parse(s, CultureInfo.InvariantCulture);
-            }
-            if (s != null && typeof(Media.Brush).IsAssignableFrom(t))
-            {
-                return new Media.SolidColorBrush(Media.Color.Parse(s));
             }
             if (value is IConvertible && typeof(IConvertible).IsAssignableFrom(t))
             {

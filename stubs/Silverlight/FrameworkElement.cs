@@ -1,7 +1,6 @@
 // Stand-in for Silverlight's element base classes: UIElement, FrameworkElement, Visibility, RoutedEventArgs, ResourceDictionary.
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Data;
 using System.Windows.Media;
 
 namespace System.Windows
@@ -38,23 +37,17 @@ namespace System.Windows
 
     public class UIElement : DependencyObject
     {
-        public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), null);
-
-        public Visibility Visibility
-        {
-            get { return (Visibility)GetValue(VisibilityProperty); }
-            set { SetValue(VisibilityProperty, value); }
-        }
+        public Visibility Visibility { get; set; }
 
         public Transform RenderTransform { get; set; }
     }
 
     public class FrameworkElement : UIElement
     {
-        public static readonly DependencyProperty DataContextProperty = Inherited(DependencyProperty.Register("DataContext", typeof(object), typeof(FrameworkElement), null));
+        public static readonly DependencyProperty DataContextProperty = DependencyProperty.Register("DataContext", typeof(object), typeof(FrameworkElement), null);
 
         private FrameworkElement _parent;
-        private ResourceDictionary _resources;
+        private object _content;
         internal NameScope OwnScope;
         internal NameScope DeclaredScope;
         internal bool IsLoaded;
@@ -63,22 +56,12 @@ namespace System.Windows
         {
             Width = double.NaN;
             Height = double.NaN;
-        }
-
-        private static DependencyProperty Inherited(DependencyProperty dp)
-        {
-            dp.Inherits = true;
-            return dp;
+            Resources = new ResourceDictionary();
         }
 
         public event RoutedEventHandler Loaded;
 
         public string Name { get; set; }
-
-        public DependencyObject Parent
-        {
-            get { return _parent; }
-        }
 
         internal override DependencyObject InheritanceParent
         {
@@ -100,19 +83,15 @@ namespace System.Windows
         /// </summary>
         public double ActualWidth
         {
-            get { return !double.IsNaN(Width) ? Width : _parent != null ? _parent.ActualWidth : Application.HostContent.ActualWidth; }
+            get { return !double.IsNaN(Width) ? Width : _parent != null ? _parent.ActualWidth : Application.Current.Host.Content.ActualWidth; }
         }
 
         public double ActualHeight
         {
-            get { return !double.IsNaN(Height) ? Height : _parent != null ? _parent.ActualHeight : Application.HostContent.ActualHeight; }
+            get { return !double.IsNaN(Height) ? Height : _parent != null ? _parent.ActualHeight : Application.Current.Host.Content.ActualHeight; }
         }
 
-        public ResourceDictionary Resources
-        {
-            get { return _resources ?? (_resources = new ResourceDictionary()); }
-            set { _resources = value; }
-        }
+        public ResourceDictionary Resources { get; private set; }
 
         public object FindName(string name)
         {
@@ -127,11 +106,6 @@ namespace System.Windows
             return null;
         }
 
-        public void SetBinding(DependencyProperty dp, Binding binding)
-        {
-            SetBindingCore(dp, binding);
-        }
-
         /// <summary>
         /// Called on every element of the shown tree after each dispatcher round.
         /// </summary>
@@ -139,9 +113,23 @@ namespace System.Windows
         {
         }
 
+        /// <summary>
+        /// The single child of a content element (ContentControl, UserControl, ContentPresenter).
+        /// </summary>
+        internal object ContentChild
+        {
+            get { return _content; }
+            set
+            {
+                Release(_content);
+                _content = value;
+                Adopt(value);
+            }
+        }
+
         internal virtual IEnumerable<FrameworkElement> VisualChildren
         {
-            get { return Enumerable.Empty<FrameworkElement>(); }
+            get { return _content is FrameworkElement ? new[] { (FrameworkElement)_content } : Enumerable.Empty<FrameworkElement>(); }
         }
 
         internal void RaiseLoaded()

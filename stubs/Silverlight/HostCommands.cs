@@ -102,7 +102,7 @@ namespace System.Windows.Interop
             {
                 sb.Append(" SelectedIndex=").Append(selector.SelectedIndex);
             }
-            if (selector is ComboBox || selector is ListBox)
+            if (selector is ComboBox)
             {
                 sb.Append(" Items=[").Append(string.Join(", ", selector.Items.Select(i => Quote(selector.DisplayText(i))))).Append(']');
             }
@@ -122,9 +122,9 @@ namespace System.Windows.Interop
             {
                 sb.Append(" IsEnabled=False");
             }
-            foreach (ValidationError error in Validation.GetErrors(e))
+            foreach (ValidationError error in e.Errors.Values)
             {
-                sb.Append(" Error=").Append(Quote(error.ErrorContent.ToString()));
+                sb.Append(" Error=").Append(Quote(error.Exception.Message));
             }
             sb.AppendLine();
             DataGrid grid = e as DataGrid;

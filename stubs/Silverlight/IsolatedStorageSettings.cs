@@ -1,7 +1,6 @@
 // Stand-in for Silverlight's System.IO.IsolatedStorage.IsolatedStorageSettings.
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 
 namespace System.IO.IsolatedStorage
 {
@@ -59,7 +58,7 @@ namespace System.IO.IsolatedStorage
             foreach (KeyValuePair<string, object> p in this)
             {
                 TypeCode code = Convert.GetTypeCode(p.Value);
-                if (code != TypeCode.Object && code != TypeCode.Empty && code != TypeCode.DBNull)
+                if (code != TypeCode.Object && code != TypeCode.Empty)
                 {
                     string text = code == TypeCode.DateTime ? ((DateTime)p.Value).ToString("o") : Convert.ToString(p.Value, CultureInfo.InvariantCulture);
                     lines.Add(p.Key + "\t" + code + "\t" + Uri.EscapeDataString(text));

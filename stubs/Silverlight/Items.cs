@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's items controls: ItemsControl, Selector, ComboBox, ListBox, DataGrid and its columns, DataTemplate.
+// Stand-in for Silverlight's items controls: ItemsControl, Selector, ComboBox, DataGrid and its columns, DataTemplate.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,17 +8,6 @@ using System.Windows.Data;
 
 namespace System.Windows.Controls
 {
-    public class ItemCollection : Collection<object>
-    {
-        internal ItemCollection(IEnumerable items)
-        {
-            foreach (object item in items)
-            {
-                Add(item);
-            }
-        }
-    }
-
     /// <summary>
     /// Re-reads ItemsSource (any IEnumerable) in each update pass and makes an element for each
     /// new item, so a live enumerable shows items added later.
@@ -27,7 +16,6 @@ namespace System.Windows.Controls
     {
         public static readonly DependencyProperty ItemsSourceProperty = DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(ItemsControl), new PropertyMetadata(null, OnItemsSourceChanged));
 
-        private readonly ItemCollection _items = new ItemCollection(new object[0]);
         internal List<KeyValuePair<object, FrameworkElement>> Generated = new List<KeyValuePair<object, FrameworkElement>>();
 
         public IEnumerable ItemsSource
@@ -36,12 +24,12 @@ namespace System.Windows.Controls
             set { SetValue(ItemsSourceProperty, value); }
         }
 
-        public ItemCollection Items
+        public List<object> Items
         {
             get
             {
                 IEnumerable source = ItemsSource;
-                return source == null ? _items : new ItemCollection(source);
+                return source == null ? new List<object>() : source.Cast<object>().ToList();
             }
         }
 
@@ -80,13 +68,9 @@ namespace System.Windows.Controls
 
         internal virtual FrameworkElement MakeElement(object item)
         {
-            if (item is FrameworkElement)
-            {
-                return (FrameworkElement)item;
-            }
             TextBlock text = new TextBlock();
             text.DataContext = item;
-            text.SetBinding(TextBlock.TextProperty, new Binding(DisplayMemberPath));
+            text.SetBindingCore(TextBlock.TextProperty, new Binding { Path = DisplayMemberPath });
             return text;
         }
 
@@ -110,22 +94,9 @@ namespace System.Windows.Controls
 
     public class SelectionChangedEventArgs : RoutedEventArgs
     {
-        public SelectionChangedEventArgs(IList removedItems, IList addedItems)
-        {
-            RemovedItems = removedItems;
-            AddedItems = addedItems;
-        }
-
-        public IList AddedItems { get; private set; }
-
-        public IList RemovedItems { get; private set; }
     }
 
     public class ComboBox : Selector
-    {
-    }
-
-    public class ListBox : Selector
     {
     }
 
@@ -171,10 +142,7 @@ namespace System.Windows.Controls
         internal override FrameworkElement MakeCell()
         {
             TextBlock text = new TextBlock();
-            if (Binding != null)
-            {
-                text.SetBinding(TextBlock.TextProperty, Binding);
-            }
+            text.SetBindingCore(TextBlock.TextProperty, Binding);
             return text;
         }
     }
@@ -187,8 +155,7 @@ namespace System.Windows.Controls
 
         internal override FrameworkElement MakeCell()
         {
-            DataTemplate template = CellTemplate ?? CellEditingTemplate;
-            return template == null ? new TextBlock() : (FrameworkElement)template.LoadContent();
+            return (FrameworkElement)CellTemplate.LoadContent();
         }
     }
 }
@@ -204,13 +171,7 @@ namespace System.Windows.Controls.Primitives
         public object SelectedItem
         {
             get { return _selected; }
-            set
-            {
-                if (value == null || Items.Contains(value))
-                {
-                    Select(value);
-                }
-            }
+            set { Select(value); }
         }
 
         public int SelectedIndex
@@ -232,15 +193,14 @@ namespace System.Windows.Controls.Primitives
 
         private void Select(object item)
         {
-            object old = _selected;
-            if (Equals(old, item))
+            if (Equals(_selected, item))
             {
                 return;
             }
             _selected = item;
             if (SelectionChanged != null)
             {
-                SelectionChanged(this, new SelectionChangedEventArgs(old == null ? new object[0] : new[] { old }, item == null ? new object[0] : new[] { item }));
+                SelectionChanged(this, new SelectionChangedEventArgs());
             }
         }
     }

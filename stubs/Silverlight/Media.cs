@@ -1,5 +1,4 @@
 // Stand-in for Silverlight's media types: brushes, colors, transforms, MediaElementState, Storyboard and shapes (nothing is drawn).
-using System.Globalization;
 using System.Windows.Threading;
 
 namespace System.Windows.Media
@@ -7,37 +6,13 @@ namespace System.Windows.Media
     public struct Color
     {
         public byte A, R, G, B;
-
-        public static Color FromArgb(byte a, byte r, byte g, byte b)
-        {
-            Color c = new Color();
-            c.A = a;
-            c.R = r;
-            c.G = g;
-            c.B = b;
-            return c;
-        }
-
-        /// <summary>
-        /// A XAML color: #RRGGBB, #AARRGGBB or a named color.
-        /// </summary>
-        internal static Color Parse(string s)
-        {
-            if (s.StartsWith("#"))
-            {
-                uint v = uint.Parse(s.Substring(1), NumberStyles.HexNumber);
-                return FromArgb(s.Length == 7 ? (byte)255 : (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v);
-            }
-            Drawing.Color n = Drawing.Color.FromName(s);
-            return FromArgb(n.A, n.R, n.G, n.B);
-        }
     }
 
     public static class Colors
     {
         public static Color White
         {
-            get { return Color.FromArgb(255, 255, 255, 255); }
+            get { return new Color { A = 255, R = 255, G = 255, B = 255 }; }
         }
     }
 
@@ -121,15 +96,11 @@ namespace System.Windows.Media.Animation
 
 namespace System.Windows.Shapes
 {
-    public class Shape : FrameworkElement
+    public class Rectangle : FrameworkElement
     {
     }
 
-    public class Rectangle : Shape
-    {
-    }
-
-    public class Polygon : Shape
+    public class Polygon : FrameworkElement
     {
     }
 }

@@ -14,7 +14,6 @@ namespace System.Windows.Threading
         private readonly object _lock = new object();
         private readonly Queue<Action> _queue = new Queue<Action>();
         internal readonly List<DispatcherTimer> Timers = new List<DispatcherTimer>();
-        private Thread _thread;
         private bool _shutdown;
 
         public void BeginInvoke(Action a)
@@ -24,16 +23,6 @@ namespace System.Windows.Threading
                 _queue.Enqueue(a);
                 Monitor.PulseAll(_lock);
             }
-        }
-
-        public void BeginInvoke(Delegate d, params object[] args)
-        {
-            BeginInvoke(() => d.DynamicInvoke(args));
-        }
-
-        public bool CheckAccess()
-        {
-            return _thread == null || _thread == Thread.CurrentThread;
         }
 
         public void Run()
@@ -50,7 +39,6 @@ namespace System.Windows.Threading
         public bool RunUntil(Func<bool> condition, TimeSpan timeout)
         {
             SynchronizationContext old = SynchronizationContext.Current;
-            _thread = Thread.CurrentThread;
             SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(this));
             DateTime end = timeout == Timeout.InfiniteTimeSpan ? DateTime.MaxValue : DateTime.UtcNow + timeout;
             try
@@ -67,8 +55,8 @@ namespace System.Windows.Threading
                     }
                     if (!RunRound())
                     {
-                        DateTime wake = Timers.Count == 0 ? end : Timers.Min(t => t.Due);
-                        double ms = Math.Min(50, Math.Max(0, (Min(wake, end) - DateTime.UtcNow).TotalMilliseconds));
+                        DateTime wake = Timers.Select(t => t.Due).Concat(new[] { end }).Min();
+                        double ms = Math.Min(50, Math.Max(0, (wake - DateTime.UtcNow).TotalMilliseconds));
                         lock (_lock)
                         {
                             if (_queue.Count == 0)
@@ -83,11 +71,6 @@ namespace System.Windows.Threading
             {
                 SynchronizationContext.SetSynchronizationContext(old);
             }
-        }
-
-        private static DateTime Min(DateTime a, DateTime b)
-        {
-            return a < b ? a : b;
         }
 
         /// <summary>
@@ -108,7 +91,7 @@ namespace System.Windows.Threading
             bool ticked = false;
             foreach (DispatcherTimer t in Timers.ToList())
             {
-                if (t.IsEnabled && t.Due <= DateTime.UtcNow)
+                if (Timers.Contains(t) && t.Due <= DateTime.UtcNow)
                 {
                     t.Due = DateTime.UtcNow + t.Interval;
                     ticked = true;
@@ -161,15 +144,12 @@ namespace System.Windows.Threading
 
         public TimeSpan Interval { get; set; }
 
-        public bool IsEnabled { get; private set; }
-
         public event EventHandler Tick;
 
         public void Start()
         {
             Dispatcher d = Deployment.Current.Dispatcher;
             Due = DateTime.UtcNow + Interval;
-            IsEnabled = true;
             if (!d.Timers.Contains(this))
             {
                 d.Timers.Add(this);
@@ -178,7 +158,6 @@ namespace System.Windows.Threading
 
         public void Stop()
         {
-            IsEnabled = false;
             Deployment.Current.Dispatcher.Timers.Remove(this);
         }
 
