@@ -1,12 +1,18 @@
 // Stand-in for Silverlight's System.IO.IsolatedStorage.IsolatedStorageSettings.
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text.Json;
 
 namespace System.IO.IsolatedStorage
 {
     /// <summary>
-    /// A dictionary; Save writes the values of simple types to a file in the folder that
-    /// ISOLATED_STORAGE_DIR names (default: ~/.isolated-storage), other values live for the run.
+    /// A dictionary; Save writes the values of simple types, and the data members of data contract
+    /// types with their type, to a file in the folder that ISOLATED_STORAGE_DIR names
+    /// (default: ~/.isolated-storage), and they are read back as their types on the next start;
+    /// other values live for the run.
     /// </summary>
     public sealed class IsolatedStorageSettings : Dictionary<string, object>
     {
@@ -28,9 +34,23 @@ namespace System.IO.IsolatedStorage
                         foreach (string line in File.ReadAllLines(FilePath))
                         {
                             string[] f = line.Split('\t');
-                            TypeCode code = (TypeCode)Enum.Parse(typeof(TypeCode), f[1]);
+                            TypeCode code;
                             string text = Uri.UnescapeDataString(f[2]);
-                            _application[f[0]] = code == TypeCode.DateTime ? DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : Convert.ChangeType(text, code, CultureInfo.InvariantCulture);
+                            if (!Enum.TryParse(f[1], out code))
+                            {
+                                Type type = Type.GetType(f[1], true);
+                                object value = Activator.CreateInstance(type);
+                                Dictionary<string, JsonElement> members = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(text);
+                                foreach (PropertyInfo m in DataMembers(type).Where(m => members.ContainsKey(m.Name)))
+                                {
+                                    m.SetValue(value, members[m.Name].Deserialize(m.PropertyType));
+                                }
+                                _application[f[0]] = value;
+                            }
+                            else
+                            {
+                                _application[f[0]] = code == TypeCode.DateTime ? DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : Convert.ChangeType(text, code, CultureInfo.InvariantCulture);
+                            }
                         }
                     }
                 }
@@ -45,6 +65,11 @@ namespace System.IO.IsolatedStorage
                 string dir = Environment.GetEnvironmentVariable("ISOLATED_STORAGE_DIR") ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".isolated-storage");
                 return Path.Combine(dir, "ApplicationSettings.txt");
             }
+        }
+
+        private static IEnumerable<PropertyInfo> DataMembers(Type type)
+        {
+            return type.GetProperties().Where(m => m.IsDefined(typeof(DataMemberAttribute)) && m.CanWrite);
         }
 
         public bool Contains(string key)
@@ -62,6 +87,11 @@ namespace System.IO.IsolatedStorage
                 {
                     string text = code == TypeCode.DateTime ? ((DateTime)p.Value).ToString("o") : Convert.ToString(p.Value, CultureInfo.InvariantCulture);
                     lines.Add(p.Key + "\t" + code + "\t" + Uri.EscapeDataString(text));
+                }
+                else if (p.Value != null && p.Value.GetType().IsDefined(typeof(DataContractAttribute), false))
+                {
+                    string text = JsonSerializer.Serialize(DataMembers(p.Value.GetType()).ToDictionary(m => m.Name, m => m.GetValue(p.Value)));
+                    lines.Add(p.Key + "\t" + p.Value.GetType().AssemblyQualifiedName + "\t" + Uri.EscapeDataString(text));
                 }
             }
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
