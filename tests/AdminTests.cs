@@ -13,7 +13,7 @@ using WS = Web.Services;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 7 to 12: the admin program started as the host starts it and used through the host's
+    /// The admin program started as the host starts it and used through the host's
     /// commands against the server.
     /// </summary>
     public class AdminTests
@@ -205,6 +205,18 @@ namespace Tests
                 Do("select _roomCombo 0", row);
                 Do("select slotDataGrid 0;click _remove;click OKButton", "!row 0");
                 Do("click _reject", row);
+
+                WS.DigitalSignageDomainContext context = new WS.DigitalSignageDomainContext();
+                W.Event dev = new W.Event { Name = "DevConf", StartDate = DateTime.Today };
+                context.Events.Add(dev);
+                TestServer.Run(context.SubmitChanges());
+                context.Rooms.Add(new W.Room { Name = "Dev Room", EventId = dev.Id });
+                TestServer.Run(context.SubmitChanges());
+                Do("click SlotsLink", "Items=[\"Expo\", \"DevConf\"]");
+                Do("select _eventCombo 0", "Items=[\"Hall\"]");
+                Do("select _eventCombo 1", "Items=[\"Dev Room\"]");
+                Do("select _roomCombo 0;click _add", "row 0: ");
+                Do("select _roomIdCombo#0 0", "Room=\"Dev Room\"");
             }
         }
     }

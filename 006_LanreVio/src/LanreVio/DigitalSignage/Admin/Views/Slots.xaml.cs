@@ -91,9 +91,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             else
             {
                 _rooms = new List<Room>();
-                DigitalSignageDomainContext cont = roomDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
-                foreach (Room item in cont.Rooms)
+                foreach (Room item in roomDomainDataSource.Data)
                 {
                     _rooms.Add(item);
                 }
