@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Job 14: the clock and the memory control, loaded from their XAML and shown.
+    // The clock and the memory control, loaded from their XAML and shown.
     public class ControlsTests
     {
         [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Job 15: the slides' date and time converters.
+    // The slides' date and time converters.
     public class ConverterTests
     {
         [Fact]

@@ -14,7 +14,7 @@ using Shown = System.Tuple<System.Windows.FrameworkElement, System.DateTime>;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 2 to 5: the player started as the host starts it, loading the story from the server's
+    /// The player started as the host starts it, loading the story from the server's
     /// ClientBin, with short durations (timed slides 1 s, agenda entries 10 ms, agenda waits 300 ms).
     /// </summary>
     public class PlayerTests : IDisposable

@@ -13,7 +13,7 @@ using WS = Web.Services;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 1, 6 and 13: the server's data service through both client copies, the player's
+    /// The server's data service through both client copies, the player's
     /// configuration over loaded slots, and the sign-in calls.
     /// </summary>
     public class ServerTests
