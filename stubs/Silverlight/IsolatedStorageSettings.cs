@@ -36,20 +36,20 @@ namespace System.IO.IsolatedStorage
                             string[] f = line.Split('\t');
                             TypeCode code;
                             string text = Uri.UnescapeDataString(f[2]);
-                            if (!Enum.TryParse(f[1], out code))
+                            if (Enum.TryParse(f[1], out code))
+                            {
+                                _application[f[0]] = code == TypeCode.DateTime ? DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : Convert.ChangeType(text, code, CultureInfo.InvariantCulture);
+                            }
+                            else
                             {
                                 Type type = Type.GetType(f[1], true);
                                 object value = Activator.CreateInstance(type);
                                 Dictionary<string, JsonElement> members = JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(text);
-                                foreach (PropertyInfo m in DataMembers(type).Where(m => members.ContainsKey(m.Name)))
+                                foreach (PropertyInfo m in DataMembers(type))
                                 {
                                     m.SetValue(value, members[m.Name].Deserialize(m.PropertyType));
                                 }
                                 _application[f[0]] = value;
-                            }
-                            else
-                            {
-                                _application[f[0]] = code == TypeCode.DateTime ? DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : Convert.ChangeType(text, code, CultureInfo.InvariantCulture);
                             }
                         }
                     }
