@@ -217,6 +217,10 @@ namespace Tests
                 Do("select _eventCombo 1", "Items=[\"Dev Room\"]");
                 Do("select _roomCombo 0;click _add", "row 0: ");
                 Do("select _roomIdCombo#0 0", "Room=\"Dev Room\"");
+
+                // A cleared row selection leaves the slot's room, session and speaker.
+                Do("select _sessionIdCombo#0 0;select _speakerIdCombo#0 0;select _roomIdCombo#0 -1;select _sessionIdCombo#0 -1;select _speakerIdCombo#0 -1", "Room=\"\" | Session=\"\" | Speaker=\"\"");
+                Assert.DoesNotContain(Context("slotDomainDataSource").Slots, s => s.RoomId == null || s.SessionId == null || s.SpeakerId == null);
             }
         }
     }

@@ -214,6 +214,16 @@ namespace Tests
                 Assert.Null(Configuration.CurrentSession);
                 Assert.Null(Configuration.NextSessionOfToday);
                 Assert.Empty(Configuration.TodaysUpcomingSessions);
+
+                // Without a room, then without slots, nothing is upcoming; without a simulated time the clock is the machine's.
+                Configuration.SimulateDateTime = Day.AddHours(10);
+                Configuration.SelectedRoom = null;
+                Assert.Empty(Configuration.TodaysUpcomingSessions);
+                Assert.Null(Configuration.CurrentSession);
+                Configuration.AllSlots = null;
+                Assert.Empty(Configuration.TodaysUpcomingSessions);
+                Configuration.SimulateDateTime = null;
+                Assert.Equal(DateTime.Today, Configuration.CurrentDate);
             }
         }
 

@@ -34,8 +34,8 @@ namespace VelvaRen
                     slot.SlotTime = new TimeSpan(10, 23, 17);
                     this.DataContext = slot;
                 }
-                // Applied on Loaded so a badge is present; later setting from outside replaces it.
-                this.DisplayType = DisplayType.Current;
+                // Applied on Loaded so a badge is present; a type set from outside before then stays.
+                this.DisplayType = _displayType;
             };
         }
 

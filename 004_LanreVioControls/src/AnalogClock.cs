@@ -15,6 +15,8 @@ namespace LanreVio.Controls
             InitializeComponent();
 
             this.Loaded += new RoutedEventHandler(AnalogClock_Loaded);
+            // Stopped when taken from the tree; Loaded starts a new timer when it comes back.
+            this.Unloaded += (s, e) => _timer.Stop();
         }
 
         void AnalogClock_Loaded(object sender, RoutedEventArgs e)

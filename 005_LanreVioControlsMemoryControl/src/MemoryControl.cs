@@ -27,6 +27,8 @@ namespace LanreVio.Controls.MemoryControl
 
             // The first reading is shown on load, without waiting for the first tick.
             Loaded += (s, e) => { UpdateValues(); CheckIsEnabled(); };
+            // Stopped when taken from the tree, so the dispatcher no longer holds the control.
+            Unloaded += (s, e) => { _timer.Stop(); };
             IsEnabledChanged += (s, e) => { CheckIsEnabled(); };
         }
 

@@ -101,8 +101,9 @@ namespace System.Windows
         }
 
         /// <summary>
-        /// After each dispatcher round: OnUpdatePass on every shown element, then Loaded for the
-        /// elements that joined the shown tree since the last pass. True when any Loaded was raised.
+        /// After each dispatcher round: OnUpdatePass on every shown element, Unloaded for the elements
+        /// that left the shown tree, then Loaded for those that joined it since the last pass.
+        /// True when any Loaded was raised.
         /// </summary>
         internal static bool UpdatePass()
         {
@@ -119,6 +120,7 @@ namespace System.Windows
             foreach (FrameworkElement e in _shown.Where(e => !now.Contains(e)))
             {
                 e.IsLoaded = false;
+                Dispatcher.Guard(e.RaiseUnloaded);
             }
             List<FrameworkElement> joined = all.Where(e => !e.IsLoaded).ToList();
             foreach (FrameworkElement e in joined)

@@ -61,6 +61,8 @@ namespace System.Windows
 
         public event RoutedEventHandler Loaded;
 
+        public event RoutedEventHandler Unloaded;
+
         public string Name { get; set; }
 
         internal override DependencyObject InheritanceParent
@@ -137,6 +139,14 @@ namespace System.Windows
             if (Loaded != null)
             {
                 Loaded(this, new RoutedEventArgs());
+            }
+        }
+
+        internal void RaiseUnloaded()
+        {
+            if (Unloaded != null)
+            {
+                Unloaded(this, new RoutedEventArgs());
             }
         }
 

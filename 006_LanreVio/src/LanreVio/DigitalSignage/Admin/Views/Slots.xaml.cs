@@ -240,6 +240,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             ComboBox combo = sender as ComboBox;
             Slot slot = combo.DataContext as Slot;
             Room room = combo.SelectedItem as Room;
+            if (room == null)
+                return;
             slot.RoomId = room.Id;
         }
 
@@ -314,6 +316,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             ComboBox combo = sender as ComboBox;
             Slot slot = combo.DataContext as Slot;
             Web.Session session = combo.SelectedItem as Web.Session;
+            if (session == null)
+                return;
             slot.SessionId = session.Id;
         }
 
@@ -354,6 +358,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             ComboBox combo = sender as ComboBox;
             Slot slot = combo.DataContext as Slot;
             Web.Speaker speaker = combo.SelectedItem as Web.Speaker;
+            if (speaker == null)
+                return;
             slot.SpeakerId = speaker.Id;
         }
 

@@ -84,8 +84,8 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
         }
 
         /// <summary>
-        /// Assigning null leaves any earlier simulated time in place. Once a value has been saved,
-        /// the clock stays simulated until the key is removed some other way.
+        /// Once a value has been saved, the clock stays simulated, also across restarts, until null
+        /// is assigned.
         /// </summary>
         public static DateTime? SimulateDateTime
         {
@@ -101,6 +101,10 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
                 if (value.HasValue)
                 {
                     SaveSetting("SimulateDateTime", value.Value );
+                }
+                else
+                {
+                    SaveSetting("SimulateDateTime", null);
                 }
             }
         }
@@ -129,12 +133,12 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
             {
                 // The second condition covers the first, so a slot still counts as upcoming until
                 // its full length has passed. For example, at 10:20 a 30-minute slot at 10:00 is
-                // kept, because 10:00 >= 09:50. A missing length counts as zero here, not as
-                // DefaultSlotLength. The query is deferred, so it uses the clock and settings at
-                // the time it is enumerated. It throws if AllSlotsByRoom returns null.
-                var sessions = from s in AllSlotsByRoom
+                // kept, because 10:00 >= 09:50. A missing length counts as DefaultSlotLength, as in
+                // CurrentSession. The query is deferred, so it uses the clock and settings at the
+                // time it is enumerated. It is empty while AllSlotsByRoom returns null.
+                var sessions = from s in AllSlotsByRoom ?? Enumerable.Empty<AdminApp.Web.AllSlots>()
                                where s.SlotDate == Configuration.CurrentDate
-                               where ( s.SlotTime >= Configuration.CurrentDateTime.TimeOfDay || s.SlotTime >= Configuration.CurrentDateTime.TimeOfDay.Subtract( new TimeSpan( 0, s.SlotLength.HasValue ? s.SlotLength.Value : 0, 0 ) ) )
+                               where ( s.SlotTime >= Configuration.CurrentDateTime.TimeOfDay || s.SlotTime >= Configuration.CurrentDateTime.TimeOfDay.Subtract( new TimeSpan( 0, s.SlotLength.HasValue ? s.SlotLength.Value : DefaultSlotLength, 0 ) ) )
                                orderby s.SlotTime
                                select s;
 
@@ -153,9 +157,9 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
                 if (Configuration.AllSlots == null)
                     return null;
 
-                // Throws if SelectedRoom is null while AllSlots is set. Because the query is
-                // deferred, the room is read at enumeration time.
-                var slots = from s in Configuration.AllSlots where s.RoomId == Configuration.SelectedRoom.Id select s;
+                // Empty while no room is selected. Because the query is deferred, the room is read
+                // at enumeration time.
+                var slots = from s in Configuration.AllSlots where Configuration.SelectedRoom != null && s.RoomId == Configuration.SelectedRoom.Id select s;
                 return slots;
             }
         }
