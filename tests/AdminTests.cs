@@ -57,6 +57,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// Runs the dispatcher until the Slots page's sessions and speakers have come, as a user
+        /// waits for them: rows take these lists when they show, and each list loads the slots again.
+        /// </summary>
+        private static void ListsLoaded()
+        {
+            Assert.True(Deployment.Current.Dispatcher.RunUntil(() => new[] { "sessionDomainDataSource", "speakerDomainDataSource" }.All(s => ((DomainDataSource)HostCommands.Find(s)).Data.Cast<object>().Any()), TimeSpan.FromSeconds(10)));
+        }
+
+        /// <summary>
         /// Event Expo with room Hall, session Keynote and speaker Lovelace.
         /// </summary>
         private static void Store()
@@ -196,11 +205,13 @@ namespace Tests
                 Start(server);
                 string row = "Room=\"Hall\" | Session=\"Keynote\" | Speaker=\"Lovelace\"";
                 Do("click SlotsLink", "Items=[\"Expo\"]");
+                ListsLoaded();
                 Do("select _eventCombo 0", "Items=[\"Hall\"]");
                 Do("select _roomCombo 0;click _add", "row 0: ");
                 Do("select _roomIdCombo#0 0;select _sessionIdCombo#0 0;select _speakerIdCombo#0 0;click _save", row);
                 Saved("slotDomainDataSource");
                 Do("click SlotsLink", "Items=[\"Expo\"]");
+                ListsLoaded();
                 Do("select _eventCombo 0", "Items=[\"Hall\"]");
                 Do("select _roomCombo 0", row);
                 Do("select slotDataGrid 0;click _remove;click OKButton", "!row 0");
@@ -213,6 +224,7 @@ namespace Tests
                 context.Rooms.Add(new W.Room { Name = "Dev Room", EventId = dev.Id });
                 TestServer.Run(context.SubmitChanges());
                 Do("click SlotsLink", "Items=[\"Expo\", \"DevConf\"]");
+                ListsLoaded();
                 Do("select _eventCombo 0", "Items=[\"Hall\"]");
                 Do("select _eventCombo 1", "Items=[\"Dev Room\"]");
                 Do("select _roomCombo 0;click _add", "row 0: ");
