@@ -11,14 +11,14 @@ namespace VelvaRen
         {
             this.InitializeComponent();
 
-            if (System.ComponentModel.DesignerProperties.IsInDesignTool == true)
+            if (System.ComponentModel.DesignerProperties.IsInDesignTool)
                 return;
         }
 
         /// <summary>
         /// Detaches itself so any later Loaded event does not run this again.
         /// </summary>
-        private void MisarelForeground_Loaded(object sender, System.Windows.RoutedEventArgs e1)
+        private void MisarelForeground_Loaded(object sender, System.Windows.RoutedEventArgs e)
         {
             this.Loaded -= MisarelForeground_Loaded;
         }
