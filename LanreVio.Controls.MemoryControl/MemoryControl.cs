@@ -50,8 +50,8 @@ namespace LanreVio.Controls.MemoryControl
             // Passing true forces a full collection before the reading, so each tick shows live
             // memory and also costs a collection. Dividing by 1024 truncates, e.g. 5,000,000 bytes
             // shows as 4882 KB.
-            long gcAmout = GC.GetTotalMemory(true) / 1024;
-            _totalMemory.Text = gcAmout.ToString() + " KB";
+            long gcAmount = GC.GetTotalMemory(true) / 1024;
+            _totalMemory.Text = gcAmount.ToString() + " KB";
         }
 
         #region Dependency Properties

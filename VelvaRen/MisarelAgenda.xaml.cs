@@ -31,11 +31,11 @@ namespace VelvaRen
                 int gap = Configuration.MinAgendaItemGap;
                 var allSlotsOrdered = Configuration.TodaysUpcomingSessions;
 
-                MisarelAgendaItem ae = new MisarelAgendaItem();
+                MisarelAgendaItem sampleItem = new MisarelAgendaItem();
                 int countSessions = allSlotsOrdered.Count();
                 // Total height if every entry were stacked; for example 10 sessions at height 60
                 // with gap 10 give 700.
-                double allheight = countSessions * (ae.Height + gap);
+                double allheight = countSessions * (sampleItem.Height + gap);
 
                 // Depends on the panel having been laid out; with 700 and a 300 high panel this
                 // gives 3 pages after rounding up.
@@ -51,7 +51,7 @@ namespace VelvaRen
                 // Truncated toward zero: 10 sessions over 3 pages gives 3 per page.
                 int itemsPerPage = (int)(allSlotsOrdered.Count() / pagesNeed);
                 // Extra spacing so the entries of one page fill the page height.
-                double gap2 = (pageHeight - (itemsPerPage * (ae.ActualHeight + gap))) / itemsPerPage;
+                double pageGap = (pageHeight - (itemsPerPage * (sampleItem.ActualHeight + gap))) / itemsPerPage;
                 int itemsOnPage = 0;
 
                 DispatcherTimer itemTimer = new DispatcherTimer();
@@ -88,7 +88,7 @@ namespace VelvaRen
                             item.DataContext = slot;
                             // Entries are placed by index on the page, not by the previous entry's
                             // position.
-                            item.SetValue(Canvas.TopProperty, itemsOnPage * (gap2 + ae.ActualHeight));
+                            item.SetValue(Canvas.TopProperty, itemsOnPage * (pageGap + sampleItem.ActualHeight));
                             _itemsPanel.Children.Add(item);
                             // Set after adding so the entry spans the panel's current width.
                             item.Width = _itemsPanel.ActualWidth;

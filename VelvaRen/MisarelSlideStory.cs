@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using LanreVio.DigitalSignage.Client.Interfaces;
-using VelvaRen;
 
 namespace VelvaRen
 {

@@ -667,10 +667,7 @@ namespace AdminApp.Web {
         }
         
         private bool FilterRoom(Room entity) {
-            if ((entity.EventId == this.Id)) {
-                return true;
-            }
-            return false;
+            return (entity.EventId == this.Id);
         }
         
         public override object GetIdentity() {
@@ -1005,10 +1002,7 @@ namespace AdminApp.Web {
         }
         
         private bool FilterEvent(Event entity) {
-            if ((entity.Id == this.EventId)) {
-                return true;
-            }
-            return false;
+            return (entity.Id == this.EventId);
         }
         
         private void AttachSlot(Slot entity) {
@@ -1020,10 +1014,7 @@ namespace AdminApp.Web {
         }
         
         private bool FilterSlot(Slot entity) {
-            if ((entity.RoomId == this.Id)) {
-                return true;
-            }
-            return false;
+            return (entity.RoomId == this.Id);
         }
     }
 }

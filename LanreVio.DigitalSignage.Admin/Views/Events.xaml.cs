@@ -76,9 +76,9 @@ namespace LanreVio.DigitalSignage.Admin.Views
         /// </summary>
         private void DeleteEvent()
         {
-            DigitalSignageDomainContext cont = eventDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            DigitalSignageDomainContext domainContext = eventDomainDataSource.DomainContext as DigitalSignageDomainContext;
             Event deleteEvent = eventDataGrid.SelectedItem as Event;
-            cont.Events.Remove(deleteEvent);
+            domainContext.Events.Remove(deleteEvent);
         }
 
         /// <summary>
@@ -87,13 +87,13 @@ namespace LanreVio.DigitalSignage.Admin.Views
         /// </summary>
         private void AddNewEvent()
         {
-            Event Nevent = new Event();
-            Nevent.StartDate = System.DateTime.Today;
-            Nevent.Name = "New Event";
-            Nevent.Description = "New Event";
+            Event newEvent = new Event();
+            newEvent.StartDate = System.DateTime.Today;
+            newEvent.Name = "New Event";
+            newEvent.Description = "New Event";
 
-            DigitalSignageDomainContext cont = eventDomainDataSource.DomainContext as DigitalSignageDomainContext;
-            cont.Events.Add(Nevent);
+            DigitalSignageDomainContext domainContext = eventDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            domainContext.Events.Add(newEvent);
         }
 
         /// <summary>

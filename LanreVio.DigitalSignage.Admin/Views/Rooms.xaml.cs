@@ -56,22 +56,22 @@ namespace LanreVio.DigitalSignage.Admin.Views
         {
             // Rooms belong to an event, so a room can only be added once an event is chosen in the
             // combo.
-            Web.Event d = _eventCombo.SelectedItem as Web.Event;
-            if (d == null)
+            Web.Event evt = _eventCombo.SelectedItem as Web.Event;
+            if (evt == null)
             {
                 return;
             }
-            Web.Room r = new Web.Room();
+            Web.Room room = new Web.Room();
             // The event id ties the room to the selected event, which keeps it inside the
             // GetRoomByEvent filter the grid is bound to.
-            r.EventId = d.Id;
+            room.EventId = evt.Id;
             // For example, an event named "Expo" gives "New Room for Expo".
-            r.Name = "New Room for " + d.Name;
-            r.Description = "New Room";
+            room.Name = "New Room for " + evt.Name;
+            room.Description = "New Room";
 
-            DigitalSignageDomainContext ctx = roomDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            DigitalSignageDomainContext domainContext = roomDomainDataSource.DomainContext as DigitalSignageDomainContext;
             // The add stays pending and is not submitted; Save sends it and Reject discards it.
-            ctx.Rooms.Add(r);
+            domainContext.Rooms.Add(room);
         }
 
         /// <summary>
@@ -99,8 +99,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             {
                 // DeleteRoom runs only when the user confirms; with no selection the click does
                 // nothing.
-                QuestionWindow w = new QuestionWindow(TextResource.DeleteRoomQuestion, DeleteRoom);
-                w.Show();
+                QuestionWindow window = new QuestionWindow(TextResource.DeleteRoomQuestion, DeleteRoom);
+                window.Show();
             }
         }
 
@@ -111,10 +111,10 @@ namespace LanreVio.DigitalSignage.Admin.Views
         {
             // Selection is read when the confirmation returns, not when Remove was clicked, so a
             // selection change in between changes which room is removed.
-            Web.Room d = roomDataGrid.SelectedItem as Web.Room;
-            DigitalSignageDomainContext ctx = roomDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            Web.Room room = roomDataGrid.SelectedItem as Web.Room;
+            DigitalSignageDomainContext domainContext = roomDomainDataSource.DomainContext as DigitalSignageDomainContext;
             // The removal stays pending in the room context until Save.
-            ctx.Rooms.Remove(d);
+            domainContext.Rooms.Remove(room);
         }
 
     }

@@ -111,11 +111,11 @@ namespace LanreVio.DigitalSignage.Admin.Views
 
             slotDomainDataSource.QueryParameters.Clear();
 
-            Parameter paramR = new Parameter();
-            paramR.ParameterName = "roomId";
-            paramR.Value = room.Id;
+            Parameter param = new Parameter();
+            param.ParameterName = "roomId";
+            param.Value = room.Id;
 
-            slotDomainDataSource.QueryParameters.Add(paramR);
+            slotDomainDataSource.QueryParameters.Add(param);
             slotDomainDataSource.Load();
         }
 
@@ -139,9 +139,9 @@ namespace LanreVio.DigitalSignage.Admin.Views
             if (!e.HasError)
             {
                 _sessions = new List<Web.Session>();
-                DigitalSignageDomainContext cont = sessionDomainDataSource.DomainContext as DigitalSignageDomainContext;
+                DigitalSignageDomainContext domainContext = sessionDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
-                foreach (Web.Session item in cont.Sessions)
+                foreach (Web.Session item in domainContext.Sessions)
                 {
                     _sessions.Add(item);
                 }
@@ -164,9 +164,9 @@ namespace LanreVio.DigitalSignage.Admin.Views
             if (!e.HasError)
             {
                 _speakers = new List<Web.Speaker>();
-                DigitalSignageDomainContext cont = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
+                DigitalSignageDomainContext domainContext = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
-                foreach (Web.Speaker item in cont.Speakers)
+                foreach (Web.Speaker item in domainContext.Speakers)
                 {
                     _speakers.Add(item);
                 }
@@ -213,11 +213,11 @@ namespace LanreVio.DigitalSignage.Admin.Views
             Slot slot = new Slot();
             slot.Date = System.DateTime.Today;
             slot.Time = new System.TimeSpan(9, 0, 0);
-            DigitalSignageDomainContext cont = slotDomainDataSource.DomainContext as DigitalSignageDomainContext;
-            cont.Slots.Add(slot);
+            DigitalSignageDomainContext domainContext = slotDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            domainContext.Slots.Add(slot);
             // Resetting the grid's DataContext to the domain context refreshes the grid after the
             // add; the same is done after a delete.
-            slotDataGrid.DataContext = cont;
+            slotDataGrid.DataContext = domainContext;
         }
 
         /// <summary>
@@ -226,9 +226,9 @@ namespace LanreVio.DigitalSignage.Admin.Views
         private void DeleteSlot()
         {
             Slot slot = slotDataGrid.SelectedItem as Slot;
-            DigitalSignageDomainContext cont = slotDomainDataSource.DomainContext as DigitalSignageDomainContext;
-            cont.Slots.Remove(slot);
-            slotDataGrid.DataContext = cont;
+            DigitalSignageDomainContext domainContext = slotDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            domainContext.Slots.Remove(slot);
+            slotDataGrid.DataContext = domainContext;
         }
 
         /// <summary>
@@ -260,7 +260,6 @@ namespace LanreVio.DigitalSignage.Admin.Views
 
                 if (slot.RoomId != null)
                 {
-                    bool found = false;
                     foreach (Room item in combo.Items)
                     {
                         if (item.Id == slot.RoomId)
@@ -269,10 +268,7 @@ namespace LanreVio.DigitalSignage.Admin.Views
                             return;
                         }
                     }
-                    if (!found)
-                    {
-                        combo.SelectedItem = null;
-                    }
+                    combo.SelectedItem = null;
                 }
                 else
                 {
@@ -340,8 +336,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             {
                 for (int i = 0; i < combo.Items.Count; i++)
                 {
-                    Web.Speaker sp = combo.Items[i] as Web.Speaker;
-                    if (sp.Id == slot.SpeakerId)
+                    Web.Speaker speaker = combo.Items[i] as Web.Speaker;
+                    if (speaker.Id == slot.SpeakerId)
                     {
                         combo.SelectedIndex = i;
                         return;

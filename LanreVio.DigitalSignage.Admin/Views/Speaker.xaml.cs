@@ -44,21 +44,21 @@ namespace LanreVio.DigitalSignage.Admin.Views
         {
             // The context comes from the XAML data source, so the new speaker joins the same set
             // the grid shows and its pending changes.
-            DigitalSignageDomainContext ctx = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            DigitalSignageDomainContext domainContext = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
 
             // Placeholder values give the new row visible text in the grid until staff edit it in
             // the detail form.
-            Web.Speaker p = new Web.Speaker();
-            p.Lastname = "Lastname";
-            p.Firstname = "Firstname";
-            p.Title = "Speaker";
-            p.Biography = "Speaker Bio";
-            p.ImageUrl = "";
+            Web.Speaker speaker = new Web.Speaker();
+            speaker.Lastname = "Lastname";
+            speaker.Firstname = "Firstname";
+            speaker.Title = "Speaker";
+            speaker.Biography = "Speaker Bio";
+            speaker.ImageUrl = "";
 
-            ctx.Speakers.Add(p);
+            domainContext.Speakers.Add(speaker);
             // Unlike the Rooms page, adding a speaker submits at once, so Reject cannot undo an
             // add. Any other pending edits in this context are sent with it.
-            ctx.SubmitChanges();
+            domainContext.SubmitChanges();
         }
 
         /// <summary>
@@ -70,8 +70,8 @@ namespace LanreVio.DigitalSignage.Admin.Views
             {
                 // Deletion runs only after the confirmation window calls back DeleteSpeaker;
                 // nothing happens when no row is selected.
-                QuestionWindow w = new QuestionWindow(TextResource.DeleteSpeakerQuestion, DeleteSpeaker);
-                w.Show();
+                QuestionWindow window = new QuestionWindow(TextResource.DeleteSpeakerQuestion, DeleteSpeaker);
+                window.Show();
             }
         }
 
@@ -96,11 +96,11 @@ namespace LanreVio.DigitalSignage.Admin.Views
         /// </summary>
         private void DeleteSpeaker()
         {
-            DigitalSignageDomainContext ctx = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
-            Web.Speaker s = speakerDataGrid.SelectedItem as Web.Speaker;
+            DigitalSignageDomainContext domainContext = speakerDomainDataSource.DomainContext as DigitalSignageDomainContext;
+            Web.Speaker speaker = speakerDataGrid.SelectedItem as Web.Speaker;
 
             // Removal stays pending until Save submits it; Reject restores the speaker.
-            ctx.Speakers.Remove(s);
+            domainContext.Speakers.Remove(speaker);
         }
 
     }

@@ -150,10 +150,6 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
         {
             get
             {
-                var sessions = LoadSetting("AllSlots") as EntitySet<AdminApp.Web.AllSlots>;
-
-                // This checks the setting again through the property, so the value in sessions
-                // above is never used.
                 if (Configuration.AllSlots == null)
                     return null;
 
@@ -171,8 +167,7 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
         {
             get
             {
-                // The same test appears twice. Either test alone selects the simulated value.
-                if (Configuration.SimulateDateTime.HasValue && Configuration.SimulateDateTime.HasValue)
+                if (Configuration.SimulateDateTime.HasValue)
                 {
                     return Configuration.SimulateDateTime.Value;
                 }
@@ -272,18 +267,18 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
                 if (upcoming == null)
                     return null;
 
-                var sessions1 = from s in upcoming
+                var todaysSessions = from s in upcoming
                                where s.SlotDate == Configuration.CurrentDate
                                select s;
 
                 // A LINQ query expression is never null, so this check and the null test below
                 // never fire.
-                if ( sessions1 == null )
+                if ( todaysSessions == null )
                     return null;
 
                 // The comparison is strict, so a session starting at exactly the current time
                 // counts as current, not next.
-                var sessions = from s in sessions1
+                var sessions = from s in todaysSessions
                                where s.SlotTime > Configuration.CurrentDateTime.TimeOfDay
                                orderby s.SlotTime
                                select s;
@@ -308,17 +303,17 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
                 if (upcoming == null)
                     return null;
 
-                var sessions1 = from s in upcoming
+                var todaysSessions = from s in upcoming
                                 where s.SlotDate == Configuration.CurrentDate
                                 select s;
 
-                if (sessions1 == null)
+                if (todaysSessions == null)
                     return null;
 
                 // Both ends are inclusive, and a missing length uses DefaultSlotLength of 30
                 // minutes. For example, a 10:00 slot with no length matches from 10:00 to 10:30.
                 // When slots overlap, the one that started earliest wins.
-                var sessions = from s in sessions1
+                var sessions = from s in todaysSessions
                                where ( s.SlotTime <= Configuration.CurrentDateTime.TimeOfDay && s.SlotTime.Add(new TimeSpan(0, s.SlotLength.HasValue ? s.SlotLength.Value : DefaultSlotLength, 0)) >= Configuration.CurrentDateTime.TimeOfDay )
                                orderby s.SlotTime
                                select s;
@@ -335,8 +330,7 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
             get
             {
                 // The cast throws if the stored value is not a boxed int.
-                var duration = (int)LoadSetting("DefaultDisplayDuration", 5);
-                return duration;
+                return (int)LoadSetting("DefaultDisplayDuration", 5);
             }
             set
             {
@@ -348,8 +342,7 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
         {
             get
             {
-                var duration = (int)LoadSetting("AgendaItemDefaultDisplayTimeInMilliSeconds", 100);
-                return duration;
+                return (int)LoadSetting("AgendaItemDefaultDisplayTimeInMilliSeconds", 100);
             }
             set
             {
@@ -361,8 +354,7 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
         {
             get
             {
-                var duration = (int)LoadSetting("AgendaItemDefaultWaitTimeInMilliseconds", 5000);
-                return duration;
+                return (int)LoadSetting("AgendaItemDefaultWaitTimeInMilliseconds", 5000);
             }
             set
             {
@@ -374,8 +366,7 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
         {
             get
             {
-                var gap = (int)LoadSetting("MinAgendaItemGap", 10);
-                return gap;
+                return (int)LoadSetting("MinAgendaItemGap", 10);
             }
             set
             {
