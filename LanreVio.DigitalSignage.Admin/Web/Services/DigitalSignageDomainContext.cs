@@ -138,8 +138,8 @@ namespace Web.Services {
         /// </summary>
         public EntityQuery<AllSlots> GetAllSlotsQuery() {
             this.ValidateMethod("GetAllSlotsQuery", null);
-            // The last two arguments mark the query as not side-effecting and as returning a
-            // collection, matching the other queries here.
+            // The last two arguments mark the query as not side-effecting and as composable,
+            // matching the other queries here.
             return base.CreateQuery<AllSlots>("GetAllSlots", null, false, true);
         }
         
