@@ -268,8 +268,8 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
                     return null;
 
                 var todaysSessions = from s in upcoming
-                               where s.SlotDate == Configuration.CurrentDate
-                               select s;
+                                     where s.SlotDate == Configuration.CurrentDate
+                                     select s;
 
                 // A LINQ query expression is never null, so this check and the null test below
                 // never fire.
@@ -304,8 +304,8 @@ namespace LanreVio.DigitalSignage.Client.Interfaces
                     return null;
 
                 var todaysSessions = from s in upcoming
-                                where s.SlotDate == Configuration.CurrentDate
-                                select s;
+                                     where s.SlotDate == Configuration.CurrentDate
+                                     select s;
 
                 if (todaysSessions == null)
                     return null;
